@@ -1,0 +1,37 @@
+using System.Collections;
+using UnityEngine;
+
+[System.Serializable]
+public class lift : MonoBehaviour {
+	public int target_position;
+	
+	public float traverse_time;
+	
+	public int wait_time;
+	
+	public string move_axis;
+	
+	public lift(){
+		traverse_time = 3.0f;
+		
+		int int_wait_time = 2;
+		
+		wait_time = int_wait_time;
+		
+		move_axis = "z";
+	}
+	
+	public virtual void OnSelected(bool on){
+		if (on == true) {
+			Hashtable move_args = new Hashtable();
+			move_args.Add(move_axis, target_position);
+			move_args.Add("time", traverse_time);
+			iTween.MoveAdd(gameObject, move_args);
+		} else {
+			Hashtable move_args = new Hashtable();
+			move_args.Add(move_axis, -target_position);
+			move_args.Add("time", traverse_time);
+			iTween.MoveAdd(gameObject, move_args);
+		}
+	}
+}

@@ -1,0 +1,28 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+using PreviewLabs;
+
+[System.Serializable]
+public class point_display : MonoBehaviour
+{
+	[NonSerialized]
+	public static int all_fragments;
+	public bool delayed_activation;
+	
+	
+	public virtual void  Update (){
+		if (!delayed_activation) {
+			if (player_ball.dead == 0)
+				(GetComponent(typeof(TextMesh)) as TextMesh).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("   ", level_changer.actual_score.ToString()), "/"), all_fragments.ToString()), String.Empty);
+			else
+				(GetComponent(typeof(TextMesh)) as TextMesh).text = "   ";
+		} else if (level_changer.actual_score >= 1) {
+			if (player_ball.dead == 0)
+				(GetComponent(typeof(TextMesh)) as TextMesh).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("   ", level_changer.actual_score.ToString()), "/"), all_fragments.ToString()), String.Empty);
+			else
+				(GetComponent(typeof(TextMesh)) as TextMesh).text = "   ";
+		}
+	}
+	
+}

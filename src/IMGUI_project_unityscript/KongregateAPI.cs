@@ -1,0 +1,12 @@
+using System;
+using UnityEngine;
+using Boo.Lang;
+using UnityScript.Lang;
+
+[Serializable]
+public class KongregateAPI : MonoBehaviour
+{
+    public virtual void Main()
+    {
+    }
+}
