@@ -32,6 +32,9 @@ public class level_changer : MonoBehaviour {
 		PreviewLabs.PlayerPrefs.Flush();
 
 		final_score = fragments.transform.childCount; //Determine total amount points of the level
+		point_display.all_fragments = final_score; //Totals shown by the point displays
+		point_display_old.all_fragments = final_score;
+		point_display_bonus.all_mini_fragments = FindObjectsOfType(typeof(pickup_mini_fragment)).Length;
 		
 		yield return new WaitForSeconds (0.1f);
 
@@ -97,6 +100,9 @@ public class level_changer : MonoBehaviour {
 		if(actual_score >= final_score)
 		{
 			level_complete = true; //Level complete
+			foreach (level_changer_score_display display in FindObjectsOfType(typeof(level_changer_score_display))) display.activated = true; //Show the score displays
+			foreach (level_changer_score_display_02 display in FindObjectsOfType(typeof(level_changer_score_display_02))) display.activated = true;
+			foreach (level_changer_score_display_03 display in FindObjectsOfType(typeof(level_changer_score_display_03))) display.activated = true;
 			main_menu_gui.state = 12; //Show level complete screen
 			player_ball.level_compl = 1; //Player flying out of the level animation origin
 			player_ball_double.level_compl = 1;

@@ -8,5 +8,7 @@ public class KongregateAPI : MonoBehaviour
 {
     public virtual void Main()
     {
+        kongregateAPI_controller.api_active = true;
+        DontDestroyOnLoad(gameObject);
     }
 }

@@ -67,7 +67,7 @@ public class menu_item : MonoBehaviour
         if( Input.touchCount > 0 ){
             Touch touch  = Input.GetTouch(0);
             Ray ray = Camera.main.ScreenPointToRay(touch.position);
-            if(Physics.Raycast(ray, out hit, 50, layerMask)){
+            if(Physics.Raycast(ray, out hit, 50, layerMask) && hit.transform == transform){
                     StartCoroutine(button_action());
             }
         }
@@ -217,8 +217,9 @@ public class menu_item : MonoBehaviour
                 renderer.material = shader3_deactivated;
 
 
+        }
         //show number only after revealing the level
-        }else if(button_id == 31){
+        if(button_id == 31){
             if(PlayerPrefs.GetInt("level_101") == 1)
                 display_text = show_text_extended;
         }else if(button_id == 32){
@@ -319,8 +320,9 @@ public class menu_item : MonoBehaviour
         
         
         
+        }
         //achievement text
-        }else if(button_id == 41){
+        if(button_id == 41){
             show_text_extended = "endurance \n medal";
             show_text_mouseover = "completed \n chapter 1";
         }else if(button_id == 42){
@@ -347,8 +349,9 @@ public class menu_item : MonoBehaviour
             
             
             
+        }
         //percentage each level
-        }else if(button_id == 31){
+        if(button_id == 31){
             if(PlayerPrefs.GetInt("level_101_progress") != 0)
                     show_text_mouseover = "illumination \n" + PlayerPrefs.GetInt("level_101_progress").ToString() + "%";
         }else if(button_id == 32){
@@ -444,8 +447,9 @@ public class menu_item : MonoBehaviour
         
         
         
+        }
         //achievements display
-        }else if(button_id == 41){
+        if(button_id == 41){
             if(PlayerPrefs.GetInt("pref_achievement_01") == 1)
                 display_text = show_text_extended;
         }else if(button_id == 42){
@@ -472,8 +476,9 @@ public class menu_item : MonoBehaviour
         
         
         
+        }
         //statistics on the board    
-        }else if(button_id == 411){
+        if(button_id == 411){
             display_text = "deaths" + "\n" + PlayerPrefs.GetInt("pref_player_deaths").ToString();
         }else if(button_id == 412){
             display_text = "progress" + "\n" + PlayerPrefs.GetInt("pref_player_progress").ToString() + "%";

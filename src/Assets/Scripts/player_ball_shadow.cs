@@ -60,7 +60,7 @@ public class player_ball_shadow : MonoBehaviour
         ball_trail_violet.renderer.enabled = false;
         ball_trail_silver.renderer.enabled = false;
         
-        ball_color = PlayerPrefs.GetString("ball_color");
+        ball_color = PreviewLabs.PlayerPrefs.GetString("ball_color");
         
         if (ball_color == "green") {
             ball_core.renderer.material = color_red;
@@ -87,7 +87,7 @@ public class player_ball_shadow : MonoBehaviour
             ball_trail_silver.renderer.enabled = true;
         }
 
-        ball_core_mesh = PlayerPrefs.GetString("ball_core");
+        ball_core_mesh = PreviewLabs.PlayerPrefs.GetString("ball_core");
         if (ball_core_mesh == "star") {
             ball_core.mesh = mesh_iso;
             player_ball_remains = player_ball_remains_iso;

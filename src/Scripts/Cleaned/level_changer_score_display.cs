@@ -345,19 +345,19 @@ public class level_changer_score_display : MonoBehaviour {
 			
 			if(point_display_bonus.all_mini_fragments != 0){
 				
-				if(level_changer.actual_bonus_score / point_display_bonus.all_mini_fragments * 100 == 100)
+				if(level_changer.actual_bonus_score * 100 / point_display_bonus.all_mini_fragments == 100)
 		
 					completion += 35;
 		
-					else if(level_changer.actual_bonus_score / point_display_bonus.all_mini_fragments * 100 >= 75)
+					else if(level_changer.actual_bonus_score * 100 / point_display_bonus.all_mini_fragments >= 75)
 			
 						completion += 15;
 			
-						else if(level_changer.actual_bonus_score / point_display_bonus.all_mini_fragments * 100 >= 50)
+						else if(level_changer.actual_bonus_score * 100 / point_display_bonus.all_mini_fragments >= 50)
 			
 							completion += 10;
 			
-							else if(level_changer.actual_bonus_score / point_display_bonus.all_mini_fragments * 100 >= 25)
+							else if(level_changer.actual_bonus_score * 100 / point_display_bonus.all_mini_fragments >= 25)
 			
 							completion += 5;
 						

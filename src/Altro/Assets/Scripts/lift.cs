@@ -2,7 +2,7 @@ using System.Collections;
 using UnityEngine;
 
 [System.Serializable]
-public class lift : MonoBehaviour {
+public class lift : general_mover {
 	public int target_position;
 	
 	public float traverse_time;
@@ -21,7 +21,7 @@ public class lift : MonoBehaviour {
 		move_axis = "z";
 	}
 	
-	public virtual void OnSelected(bool on){
+	public override void OnSelected(bool on){
 		if (on == true) {
 			Hashtable move_args = new Hashtable();
 			move_args.Add(move_axis, target_position);

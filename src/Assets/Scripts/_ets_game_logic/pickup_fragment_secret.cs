@@ -76,6 +76,38 @@ public class pickup_fragment_secret : MonoBehaviour
 		} else if (current_level == "level_112") {
 			UnityEngine.PlayerPrefs.SetInt("level_112_secret", 1);
 		}
+		
+		// Secrets found: the sum of the level secret flags
+		UnityEngine.PlayerPrefs.SetInt("pref_player_secrets", UnityEngine.PlayerPrefs.GetInt("level_101_secret") +
+			UnityEngine.PlayerPrefs.GetInt("level_102b_secret") +
+			UnityEngine.PlayerPrefs.GetInt("level_111_secret") +
+			UnityEngine.PlayerPrefs.GetInt("level_104_secret") +
+			UnityEngine.PlayerPrefs.GetInt("level_106_secret") +
+			UnityEngine.PlayerPrefs.GetInt("level_107_secret") +
+			UnityEngine.PlayerPrefs.GetInt("level_108_secret") +
+			UnityEngine.PlayerPrefs.GetInt("level_107b_secret") +
+			UnityEngine.PlayerPrefs.GetInt("level_109_secret") +
+			UnityEngine.PlayerPrefs.GetInt("level_113_secret") +
+			UnityEngine.PlayerPrefs.GetInt("level_110_secret") +
+			UnityEngine.PlayerPrefs.GetInt("level_114_secret") +
+			UnityEngine.PlayerPrefs.GetInt("level_115_secret") +
+			UnityEngine.PlayerPrefs.GetInt("level_112_secret") +
+			UnityEngine.PlayerPrefs.GetInt("level_202_secret") +
+			UnityEngine.PlayerPrefs.GetInt("level_203_secret") +
+			UnityEngine.PlayerPrefs.GetInt("level_201_secret") +
+			UnityEngine.PlayerPrefs.GetInt("level_205_secret") +
+			UnityEngine.PlayerPrefs.GetInt("level_204_secret") +
+			UnityEngine.PlayerPrefs.GetInt("level_206_secret") +
+			UnityEngine.PlayerPrefs.GetInt("level_208_secret") +
+			UnityEngine.PlayerPrefs.GetInt("level_210_secret") +
+			UnityEngine.PlayerPrefs.GetInt("level_207_secret") +
+			UnityEngine.PlayerPrefs.GetInt("level_209_secret") +
+			UnityEngine.PlayerPrefs.GetInt("level_212_secret") +
+			UnityEngine.PlayerPrefs.GetInt("level_215_secret") +
+			UnityEngine.PlayerPrefs.GetInt("level_211_secret") +
+			UnityEngine.PlayerPrefs.GetInt("level_214_secret") +
+			UnityEngine.PlayerPrefs.GetInt("level_213_secret") +
+			UnityEngine.PlayerPrefs.GetInt("level_216_secret"));
 	}
 	
 }
