@@ -139,7 +139,7 @@ namespace UnityEngine
 		public Vector3 eulerAngles;
 		public Vector3 localScale = new Vector3(1, 1, 1);
 		public Transform parent;
-		internal List<Transform> children = new List<Transform>();
+		public List<Transform> children = new List<Transform>();
 
 		public Vector3 localEulerAngles { get { return eulerAngles; } set { eulerAngles = value; } }
 		public Quaternion rotation { get { return new Quaternion { eulerAngles = eulerAngles }; } }
