@@ -32,20 +32,26 @@ public static class Play
 			foreach (string key in rest[0].Split('+')) Input.keys.Add(key);
 			Engine.run(number(rest[1]));
 			Input.keys.Clear();
-			return "";
+			return settle();
 		}
 		if (word[0] == "tilt" && rest.Length == 2)
 		{
 			Input.acceleration = new Vector3(number(rest[0]), number(rest[1]), 0);
-			Engine.run(Engine.step);
-			return "";
+			return settle();
 		}
 		if (word[0] == "wait" && rest.Length == 1)
 		{
 			Engine.run(number(rest[0]));
-			return "";
+			return settle();
 		}
 		return "say: click TEXT, hold KEYS SECONDS (keys joined by +), tilt X Y or wait SECONDS";
+	}
+
+	// one more frame, so that the screen shows what the last one changed (the menu draws at every other frame)
+	static string settle()
+	{
+		if (!Engine.quit) Engine.frame();
+		return "";
 	}
 
 	static float number(string text) { return float.Parse(text, CultureInfo.InvariantCulture); }
