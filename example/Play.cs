@@ -30,7 +30,7 @@ public static class Play
 		if (word[0] == "hold" && rest.Length == 2)
 		{
 			foreach (string key in rest[0].Split('+')) Input.keys.Add(key);
-			Engine.run(number(rest[1]));
+			Engine.run(Math.Max(Engine.step, number(rest[1])));
 			Input.keys.Clear();
 			return settle();
 		}

@@ -24,8 +24,12 @@ namespace UnityEngine
 	public class Rigidbody : Component
 	{
 		public float mass = 1, drag;
-		public bool isKinematic, freezeRotation;
+		public bool freezeRotation;
 		public Vector3 velocity;
+		bool kinematic;
+
+		// a kinematic body is moved by the scripts only, and rests when it turns back
+		public bool isKinematic { get { return kinematic; } set { kinematic = value; velocity = new Vector3(); } }
 
 		// Unity's default force mode: the velocity changes by force / mass over the fixed step
 		public void AddForce(Vector3 force) { velocity = velocity + force * (Engine.fixed_step / mass); }

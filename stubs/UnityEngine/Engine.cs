@@ -89,7 +89,7 @@ namespace UnityEngine
 
 		public static void run(float seconds)
 		{
-			for (int i = 0; i < Math.Max(1, (int)Math.Round(seconds / step)) && !quit; i++) frame();
+			for (int i = 0; i < (int)Math.Round(seconds / step) && !quit; i++) frame();
 		}
 
 		public static void load(int index)
