@@ -54,6 +54,14 @@ public abstract class Game : IDisposable
 		play("click New Game", "click Continue");
 	}
 
+	// from the main menu through Select Level into a level, past the level setup
+	protected static void open_level(string button)
+	{
+		menu();
+		script<main_menu_gui>().unlock_level();
+		play("click Select Level", "click " + button, "click Play Level", "wait 0.5");
+	}
+
 	protected static void play(params string[] lines)
 	{
 		foreach (string line in lines) Assert.Equal("", Play.line(line));

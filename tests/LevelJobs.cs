@@ -1,4 +1,4 @@
-// Jobs 14 to 26: playing the levels, their mechanics, the music and Kongregate, through the example's scenes.
+// Jobs 14 to 19: playing the levels, through the example's scenes.
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -6,16 +6,6 @@ using Xunit;
 public class LevelJobs : Game
 {
 	static bool lit(int arrow) { return find("nav_arrow_" + arrow).renderer.enabled; }
-
-	// from the main menu through Select Level into a level, past the level setup
-	static void open_level(string button)
-	{
-		menu();
-		PreviewLabs.PlayerPrefs.SetInt("level_202", 1);
-		main_menu_gui menu_gui = script<main_menu_gui>();
-		menu_gui.unlock_level();
-		play("click Select Level", "click " + button, "click Play Level", "wait 0.5");
-	}
 
 	[Fact]
 	public void the_direction_keys_roll_the_ball_and_light_the_arrow_of_the_pressed_direction()

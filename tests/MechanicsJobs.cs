@@ -5,12 +5,6 @@ using Xunit;
 
 public class MechanicsJobs : Game
 {
-	static void open_level(string button)
-	{
-		menu();
-		script<main_menu_gui>().unlock_level();
-		play("click Select Level", "click " + button, "click Play Level", "wait 0.5");
-	}
 
 	static void put_ball(string name)
 	{
