@@ -123,9 +123,8 @@ public class MechanicsJobs : Game
 	[Fact]
 	public void the_drop_and_long_jump_triggers_unlock_their_achievements()
 	{
-		menu();
-		script<main_menu_gui>().unlock_level();
-		play("click Select Level", "click 1-09", "click Play Level", "wait 0.5", "hold s 1.5");
+		open_level("1-09");
+		play("hold s 1.5");
 		Assert.Equal(1, saved("pref_achievement_03"));
 		Assert.True(main_menu_gui.achievement_unlocked);
 		play("click pause_texture", "click Main Menu", "wait 2", "click Select Level", "click 2-14", "click Play Level", "wait 0.5", "hold s 1.5");

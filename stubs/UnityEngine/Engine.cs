@@ -293,14 +293,7 @@ namespace UnityEngine
 			go.transform.eulerAngles = source.transform.eulerAngles;
 			go.transform.localScale = source.transform.localScale;
 			foreach (Component c in source.components)
-			{
-				if (c is Transform) continue;
-				Component n = (Component)Activator.CreateInstance(c.GetType());
-				n.gameObject = go;
-				n.name = name;
-				go.components.Add(n);
-				map[c] = n;
-			}
+				if (!(c is Transform)) map[c] = go.attach(c.GetType());
 			foreach (Transform child in source.transform.children)
 				copy_tree(child.gameObject, shift, map, child.name).transform.set_parent(go.transform);
 			return go;

@@ -118,11 +118,18 @@ namespace UnityEngine
 
 		public Component AddComponent(Type type)
 		{
+			Component c = attach(type);
+			if (c is MonoBehaviour && !prefab) Engine.awaken((MonoBehaviour)c);
+			return c;
+		}
+
+		// a new component on this object, not yet awake
+		internal Component attach(Type type)
+		{
 			Component c = (Component)Activator.CreateInstance(type);
 			c.gameObject = this;
 			c.name = name;
 			components.Add(c);
-			if (c is MonoBehaviour && !prefab) Engine.awaken((MonoBehaviour)c);
 			return c;
 		}
 
