@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
 using UnityEngine;
@@ -10,23 +11,55 @@ using UnityEngine;
 public static class Play
 {
 	static int calls_shown, sounds_shown;
+	static Dictionary<GameObject, string[]> before;
+	static List<string> changes = new List<string>();
+	const string shown_balls = @"^(player_ball|shadow_ball|double_ball|display_ball|nav_arrow_\d|pointer|level_end_ring\(Clone\)|.*remains.*\(Clone\))$";
 
 	// the build list, then the first scene, as Unity starts the game
 	public static void start()
 	{
 		Engine.reset();
 		calls_shown = sounds_shown = 0;
+		changes.Clear();
 		Scenes.register();
+		for (int i = 0; i < Engine.levels.Count; i++)
+		{
+			Action make = Engine.levels[i].Value;
+			Engine.levels[i] = new KeyValuePair<string, Action>(Engine.levels[i].Key, () => { make(); before = states(); });
+		}
 		Engine.load(0);
 	}
 
-	// click TEXT | hold KEYS SECONDS | tilt X Y | wait SECONDS
+	// a typed line played, and what it changed in the scene kept for the screen (when it loaded a scene: what
+	// changed there since it was built)
 	public static string line(string text)
+	{
+		before = states();
+		string answer = act(text);
+		Dictionary<GameObject, string[]> after = states();
+		changes = new List<string>();
+		count("appeared", after.Keys.Where(go => !before.ContainsKey(go)));
+		count("gone", before.Keys.Where(go => !after.ContainsKey(go)));
+		foreach (KeyValuePair<GameObject, string[]> now in after)
+			if (before.ContainsKey(now.Key))
+				for (int i = 0; i < now.Value.Length; i++) if (now.Value[i] != before[now.Key][i]) changes.Add(now.Value[i]);
+		return answer;
+	}
+
+	// click TEXT | click X Y | hold KEYS SECONDS | tilt X Y | wait SECONDS
+	static string act(string text)
 	{
 		string[] word = text.Trim().Split(new[] { ' ' }, 2, StringSplitOptions.RemoveEmptyEntries);
 		if (word.Length == 0) return "";
 		string[] rest = word.Length > 1 ? word[1].Split(' ') : new string[0];
-		if (word[0] == "click" && word.Length > 1) return click(word[1]);
+		float x, y;
+		if (word[0] == "click" && rest.Length == 2 && float.TryParse(rest[0], NumberStyles.Float, CultureInfo.InvariantCulture, out x) && float.TryParse(rest[1], NumberStyles.Float, CultureInfo.InvariantCulture, out y))
+		{
+			Engine.click(x, y);
+			Engine.run(0.1f);
+			return "";
+		}
+		if (word[0] == "click" && word.Length > 1) return click(label(word[1]));
 		if (word[0] == "hold" && rest.Length == 2)
 		{
 			foreach (string key in rest[0].Split('+')) Input.keys.Add(key);
@@ -44,7 +77,7 @@ public static class Play
 			Engine.run(number(rest[0]));
 			return settle();
 		}
-		return "say: click TEXT, hold KEYS SECONDS (keys joined by +), tilt X Y or wait SECONDS";
+		return "say: click TEXT, click X Y, hold KEYS SECONDS (keys joined by +), tilt X Y or wait SECONDS";
 	}
 
 	// one more frame, so that the screen shows what the last one changed (the menu draws at every other frame)
@@ -56,11 +89,14 @@ public static class Play
 
 	static float number(string text) { return float.Parse(text, CultureInfo.InvariantCulture); }
 
+	// a text as the screen prints it and click takes it: its whitespace run together into one space
+	static string label(string text) { return Regex.Replace(text, @"\s+", " ").Trim(); }
+
 	// the mouse released on the GUI control that shows the text or texture, or over the 3D object of that name
 	static string click(string what)
 	{
 		List<Draw> shown = Engine.screen();
-		Draw control = shown.Find(d => d.kind == "button" && d.text == what) ?? shown.Find(d => d.text == what);
+		Draw control = shown.Find(d => d.kind == "button" && label(d.text) == what) ?? shown.Find(d => label(d.text) == what);
 		if (control != null)
 			Engine.click(control.rect.x + control.rect.width / 2, control.rect.y + control.rect.height / 2);
 		else
@@ -81,21 +117,57 @@ public static class Play
 	{
 		StringBuilder s = new StringBuilder();
 		s.AppendFormat(CultureInfo.InvariantCulture, "== {0}, {1:0.00} s ==\n", Engine.levels[Application.loadedLevel].Key, Time.time);
-		foreach (Draw d in Engine.screen()) s.Append(d).Append('\n');
+		foreach (Draw d in Engine.screen()) s.Append(d.kind).Append(" \"").Append(label(d.text)).Append("\" ").Append(d.rect).Append('\n');
 		foreach (GameObject go in Engine.live)
 		{
 			TextMesh mesh = go.GetComponent(typeof(TextMesh)) as TextMesh;
 			GUIText gui = go.GetComponent(typeof(GUIText)) as GUIText;
 			string text = mesh ? mesh.text : gui ? gui.text : "";
-			if (text.Trim() != "") s.Append("text ").Append(go.transform.parent != null ? go.transform.parent.name : go.name).Append(": ").Append(Regex.Replace(text, @"\s+", " ").Trim()).Append('\n');
+			if (text.Trim() != "") s.Append("text ").Append(go.transform.parent != null ? go.transform.parent.name : go.name).Append(": ").Append(label(text)).Append('\n');
 			Renderer seen = go.renderer;
-			if (seen && seen.enabled && Regex.IsMatch(go.name, @"^(player_ball|shadow_ball|double_ball|display_ball|nav_arrow_\d|pointer|level_end_ring\(Clone\)|.*remains.*\(Clone\))$"))
+			if (seen && seen.enabled && Regex.IsMatch(go.name, shown_balls))
 				s.Append("seen ").Append(go.name).Append(' ').Append(look(go)).Append(go.transform.position).Append('\n');
 		}
+		foreach (string change in changes) s.Append(change).Append('\n');
+		if (!Screen.showCursor) s.Append("cursor hidden\n");
 		for (; sounds_shown < Engine.sounds.Count; sounds_shown++) s.Append("sound ").Append(Engine.sounds[sounds_shown]).Append('\n');
 		for (; calls_shown < Engine.external_calls.Count; calls_shown++) s.Append("kongregate ").Append(Engine.external_calls[calls_shown]).Append('\n');
 		if (Engine.quit) s.Append("== the game has quit ==\n");
 		return s.ToString();
+	}
+
+	// what the screen can tell of each object that has no seen line, nor a parent with one: a line for each thing,
+	// as it would be printed when it changes
+	static Dictionary<GameObject, string[]> states()
+	{
+		Dictionary<GameObject, string[]> all = new Dictionary<GameObject, string[]>();
+		foreach (GameObject go in Engine.live)
+		{
+			Transform up = go.transform;
+			while (up != null && !Regex.IsMatch(up.gameObject.name, shown_balls)) up = up.parent;
+			if (up != null) continue;
+			Renderer shown = go.renderer;
+			Light light = go.GetComponent(typeof(Light)) as Light;
+			Projector projector = go.GetComponent(typeof(Projector)) as Projector;
+			ParticleEmitter particles = go.GetComponent(typeof(ParticleEmitter)) as ParticleEmitter;
+			AudioSource sound = go.GetComponent(typeof(AudioSource)) as AudioSource;
+			all[go] = new string[] {
+				"moved " + go.name + " " + go.transform.position + ", rotation " + go.transform.eulerAngles,
+				shown ? (shown.enabled ? "shown " : "hidden ") + go.name : "",
+				light ? string.Format(CultureInfo.InvariantCulture, "light {0}: intensity {1:0.00}", go.name, light.intensity) : "",
+				projector ? string.Format(CultureInfo.InvariantCulture, "projector {0}: field of view {1:0.0}", go.name, projector.fieldOfView) : "",
+				particles ? "particles " + go.name + (particles.emit ? ": emitting" : ": stopped") : "",
+				sound ? string.Format(CultureInfo.InvariantCulture, "audio {0}: volume {1:0.00}", go.name, sound.volume) : "" };
+		}
+		return all;
+	}
+
+	// the objects that appeared or went, one line for the clones of a name, their children with them
+	static void count(string what, IEnumerable<GameObject> those)
+	{
+		List<GameObject> all = those.ToList();
+		foreach (IGrouping<string, GameObject> same in all.Where(go => go.transform.parent == null || !all.Contains(go.transform.parent.gameObject)).GroupBy(go => go.name))
+			changes.Add(what + " " + same.Count() + " " + same.Key);
 	}
 
 	// the material and mesh that a ball shows, its own or its core's

@@ -20,12 +20,16 @@ public class MechanicsJobs : Game
 		open_level("1-02");
 		play("hold s 1.5");
 		Assert.True(find("button_particles").GetComponent(typeof(ParticleEmitter)) is ParticleEmitter emitter && emitter.emit);
+		Assert.Contains("particles button_particles: emitting\n", screen);
 		play("wait 0.5");
 		Assert.False(((ParticleEmitter)find("button_particles").GetComponent(typeof(ParticleEmitter))).emit);
+		Assert.Contains("particles button_particles: stopped\n", screen);
 		play("wait 5");
 		Assert.Equal(180, find("barrier_ch01").transform.eulerAngles.x, 1);
 		Assert.True(at("button_switch").z < -10);
 		Assert.NotEqual(0, find("rotating_cube").transform.eulerAngles.y);
+		Assert.Contains("moved barrier_ch01 (5.0, 0.0, -5.0), rotation (180.0, 0.0, 0.0)\n", screen);
+		Assert.Contains("moved rotating_cube (6.0, 0.0, -6.0)", screen);
 	}
 
 	[Fact]
@@ -70,6 +74,7 @@ public class MechanicsJobs : Game
 		open_level("1-03");
 		play("hold s 1.5", "wait 3.5");
 		Assert.Equal(4, at("lift").y, 1);
+		Assert.Contains("moved lift (5.0, 4.0, -5.0), rotation (0.0, 0.0, 0.0)\n", screen);
 	}
 
 	[Fact]
@@ -92,6 +97,7 @@ public class MechanicsJobs : Game
 		open_level("1-05");
 		play("hold s 1.5");
 		Assert.Null(find("floor_tile"));
+		Assert.Contains("gone 1 floor_tile\n", screen);
 		find("crate").transform.position = new Vector3(20, 0, 0);
 		moveable_crate.alive = 0;
 		play("wait 0.1");
@@ -105,12 +111,18 @@ public class MechanicsJobs : Game
 	[Fact]
 	public void the_first_level_shows_its_texts_light_shadow_title_and_terrain()
 	{
-		level_101();
+		menu();
+		play("click New Game");
 		Assert.Equal(100, Engine.live.Count(g => g.name == "terrain_cube(Clone)"));
-		play("hold s 1.5");
+		Assert.Contains("appeared 100 terrain_cube(Clone)\n", screen);
+		Assert.DoesNotContain("appeared 1 title_text", screen);
+		play("click Continue", "hold s 1.5");
 		Assert.Contains("text hint_text: roll on to the exit", screen);
 		Assert.True(find("intro_light").transform.light.intensity > 0);
 		Assert.True(((Projector)find("intro_shadow").GetComponent(typeof(Projector))).fieldOfView < 110);
+		Assert.Contains("light intro_light: intensity 0.0", screen);
+		Assert.Contains("projector intro_shadow: field of view 9", screen);
+		Assert.DoesNotContain("player_ball", screen.Substring(screen.IndexOf("text intro_text")));
 		play("wait 3");
 		Assert.True(at("intro_text").y > 0);
 		play("wait 7");
@@ -118,6 +130,8 @@ public class MechanicsJobs : Game
 		Assert.NotNull(find("title_text_broken(Clone)"));
 		Assert.False(find("title_text").renderer.enabled);
 		Assert.Equal(0.5f, find("intro_light").transform.light.intensity, 2);
+		Assert.Contains("appeared 1 title_text_broken(Clone)\ngone 1 intro_text\n", screen);
+		Assert.Contains("hidden title_text\n", screen);
 	}
 
 	[Fact]
@@ -138,6 +152,7 @@ public class MechanicsJobs : Game
 		save("pref_last_level", "level_credits");
 		play("click Continue");
 		Assert.False(Screen.showCursor);
+		Assert.Contains("cursor hidden\n", screen);
 		play("hold escape 0.02");
 		Assert.True(Engine.quit);
 	}
@@ -153,6 +168,7 @@ public class MechanicsJobs : Game
 		play("hold m 0.1");
 		Assert.False(sound_source.music_on);
 		Assert.Equal(0, find("music").transform.audio.volume);
+		Assert.Contains("audio music: volume 0.00\n", screen);
 		play("hold m 0.5");
 		Assert.True(sound_source.music_on);
 		play("click New Game", "click Continue", "hold d 1", "wait 3");

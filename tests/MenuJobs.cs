@@ -85,7 +85,11 @@ public class MenuJobs : Game
 		Assert.True(shows("box", "Perfect level: \n2/30"));
 		play("click achievement_view_0", "wait 0.1");
 		Assert.True(shows("box", "Chapter 1 completed"));
-		play("click Reset statistics", "click No. \n Go back.");
+		play("click 500 20", "wait 0.1");
+		Assert.True(shows("box", "Make the drop in level 1-09"));
+		play("click Reset statistics");
+		Assert.Contains("button \"No. Go back.\" (395,543,170,80)\n", screen);
+		play("click No. Go back.");
 		Assert.Equal(8, main_menu_gui.state);
 		play("click Reset statistics", "click Yes", "wait 2");
 		Assert.Equal(0, saved("pref_player_deaths"));
