@@ -54,11 +54,7 @@ public static class Play
 		string[] rest = word.Length > 1 ? word[1].Split(' ') : new string[0];
 		float x, y;
 		if (word[0] == "click" && rest.Length == 2 && float.TryParse(rest[0], NumberStyles.Float, CultureInfo.InvariantCulture, out x) && float.TryParse(rest[1], NumberStyles.Float, CultureInfo.InvariantCulture, out y))
-		{
-			Engine.click(x, y);
-			Engine.run(0.1f);
-			return "";
-		}
+			return release(x, y);
 		if (word[0] == "click" && word.Length > 1) return click(label(word[1]));
 		if (word[0] == "hold" && rest.Length == 2)
 		{
@@ -97,18 +93,20 @@ public static class Play
 	{
 		List<Draw> shown = Engine.screen();
 		Draw control = shown.Find(d => d.kind == "button" && label(d.text) == what) ?? shown.Find(d => label(d.text) == what);
-		if (control != null)
-			Engine.click(control.rect.x + control.rect.width / 2, control.rect.y + control.rect.height / 2);
-		else
-		{
-			GameObject target = null;
-			foreach (GameObject go in Engine.live) if (go.name == what) target = go;
-			if (target == null) return "nothing shows " + what;
-			Camera eye = Camera.main;
-			Vector3 at = eye ? eye.world_to_screen(target.transform.position) : new Vector3();
-			if (at.z <= 0 || at.x < 0 || at.y < 0 || at.x >= Screen.width || at.y >= Screen.height) return what + " is not in view";
-			Engine.click(at.x, Screen.height - at.y);
-		}
+		if (control != null) return release(control.rect.x + control.rect.width / 2, control.rect.y + control.rect.height / 2);
+		GameObject target = null;
+		foreach (GameObject go in Engine.live) if (go.name == what) target = go;
+		if (target == null) return "nothing shows " + what;
+		Camera eye = Camera.main;
+		Vector3 at = eye ? eye.world_to_screen(target.transform.position) : new Vector3();
+		if (at.z <= 0 || at.x < 0 || at.y < 0 || at.x >= Screen.width || at.y >= Screen.height) return what + " is not in view";
+		return release(at.x, Screen.height - at.y);
+	}
+
+	// the mouse released at a point of the screen (origin top left), and the game run on a little
+	static string release(float x, float y)
+	{
+		Engine.click(x, y);
 		Engine.run(0.1f);
 		return "";
 	}
