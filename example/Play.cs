@@ -76,7 +76,7 @@ public static class Play
 		return "say: click TEXT, click X Y, hold KEYS SECONDS (keys joined by +), tilt X Y or wait SECONDS";
 	}
 
-	// one more frame, so that the screen shows what the last one changed (the menu draws at every other frame)
+	// one more frame, so that the screen shows what the last one changed
 	static string settle()
 	{
 		if (!Engine.quit) Engine.frame();

@@ -68,7 +68,6 @@ private  bool  credits_ready  =  false;
 public static bool intro_skipped = false;
 private  string  current_level  =  "";
 public  Font[]  fonts;
-private  int  index;
 [System.NonSerialized]
 public  static  bool vibration_on = true;
 private  bool  iphone5  =  false;
@@ -218,15 +217,6 @@ Application.Quit();
 
 public  void  OnGUI()
 {
-index++;
-if  (  index  >=  100  )
-{
-index  =  0;
-}
-if  (  index  %  2  !=  0  )
-{
-return;
-}
 if(my_skin)
 GUI.skin  =  my_skin;
 switch (state)

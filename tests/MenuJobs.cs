@@ -16,6 +16,8 @@ public class MenuJobs : Game
 		play("wait 8");
 		Assert.Equal(0, main_menu_gui.state);
 		Assert.True(shows("button", "New Game"));
+		Engine.frame();
+		Assert.True(shows("button", "New Game"));
 		string file = File.ReadAllText(System.Environment.GetEnvironmentVariable("UNSTOPPABALL_PREFS"));
 		Assert.Contains("int\tlevel_101\t1", file);
 		Assert.Contains("int\tlevel_202\t1", file);

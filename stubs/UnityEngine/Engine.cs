@@ -34,17 +34,16 @@ namespace UnityEngine
 		static bool loading;
 		static List<MonoBehaviour> sleepers = new List<MonoBehaviour>();
 		static HashSet<Tuple<Collider, Collider>> touching = new HashSet<Tuple<Collider, Collider>>();
-		static List<Draw> drawn = new List<Draw>(), drawn_before = new List<Draw>();
+		static List<Draw> drawn = new List<Draw>();
 		static Vector2? click_at;
 		static bool click_taken;
-		static int click_frames;
 		static Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo>();
 
 		public static void reset()
 		{
 			iTween.Stop();
 			objects.Clear(); coroutines.Clear(); doomed.Clear(); sleepers.Clear(); touching.Clear();
-			drawn.Clear(); drawn_before.Clear(); external_calls.Clear(); sounds.Clear(); errors.Clear();
+			drawn.Clear(); external_calls.Clear(); sounds.Clear(); errors.Clear();
 			PlayerPrefs.values.Clear(); Input.keys.Clear(); Input.touches.Clear();
 			Input.acceleration = new Vector3(); Input.mousePosition = new Vector3(); Input.mouse_up = false;
 			click_at = null; pending_level = -1; frame_count = 0; quit = false; loading = false;
@@ -61,14 +60,8 @@ namespace UnityEngine
 
 		public static IEnumerable<GameObject> live { get { return objects.ToArray(); } }
 
-		// what the GUI drew in the last two frames (main_menu_gui draws at every other call only)
-		public static List<Draw> screen()
-		{
-			List<Draw> all = new List<Draw>();
-			foreach (Draw d in drawn_before) if (!all.Exists(e => e.ToString() == d.ToString())) all.Add(d);
-			foreach (Draw d in drawn) if (!all.Exists(e => e.ToString() == d.ToString())) all.Add(d);
-			return all;
-		}
+		// what the GUI drew in the last frame
+		public static List<Draw> screen() { return new List<Draw>(drawn); }
 
 		// the mouse released at a point of the GUI (origin top left)
 		public static void click(float x, float y)
@@ -77,7 +70,6 @@ namespace UnityEngine
 			Input.mouse_up = true;
 			click_at = new Vector2(x, y);
 			click_taken = false;
-			click_frames = 0;
 		}
 
 		public static void broadcast(string message, object arg = null)
@@ -132,10 +124,9 @@ namespace UnityEngine
 				catch (Exception e) { c.done = true; fail(c.owner, "coroutine", e); }
 			}
 			coroutines.RemoveAll(c => c.done);
-			drawn_before = drawn;
 			drawn = new List<Draw>();
 			foreach (MonoBehaviour s in scripts()) if (s.started) send(s, "OnGUI");
-			if (click_at != null && (click_taken || (drawn.Count > 0 && ++click_frames >= 2))) click_at = null;
+			if (click_taken || drawn.Count > 0) click_at = null;
 			foreach (Object o in doomed.ToArray()) bury(o);
 			doomed.Clear();
 			Input.mouse_up = false;
