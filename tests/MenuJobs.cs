@@ -247,11 +247,15 @@ public class MenuJobs : Game
 		Assert.Equal("level_102b", Engine.levels[Application.loadedLevel].Key);
 	}
 
+	// a finger held on the object does nothing; lifted, it acts
 	static void touch(string name)
 	{
 		Vector3 point = Camera.main.world_to_screen(at(name));
 		Input.touches.Add(new Touch { position = new Vector2(point.x, point.y) });
-		play("wait 0.02");
+		play("wait 1");
+		Assert.Equal(0, Application.loadedLevel);
+		Input.touches[0] = new Touch { position = new Vector2(point.x, point.y), phase = TouchPhase.Ended };
+		Engine.frame();
 		Input.touches.Clear();
 		play("wait 1");
 	}

@@ -83,7 +83,11 @@ namespace UnityEngine
 	public struct Touch
 	{
 		public Vector2 position;
+		public TouchPhase phase;
 	}
+
+	// a finger held, or lifted in this frame
+	public enum TouchPhase { Stationary, Ended }
 
 	public enum KeyCode { Escape, M, R, Menu }
 

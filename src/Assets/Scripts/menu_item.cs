@@ -67,7 +67,7 @@ public class menu_item : MonoBehaviour
         if( Input.touchCount > 0 ){
             Touch touch  = Input.GetTouch(0);
             Ray ray = Camera.main.ScreenPointToRay(touch.position);
-            if(Physics.Raycast(ray, out hit, 50, layerMask) && hit.transform == transform){
+            if(touch.phase == TouchPhase.Ended && Physics.Raycast(ray, out hit, 50, layerMask) && hit.transform == transform){
                     StartCoroutine(button_action());
             }
         }
