@@ -114,6 +114,8 @@ public class MechanicsJobs : Game
 		menu();
 		play("click New Game");
 		Assert.Equal(100, Engine.live.Count(g => g.name == "terrain_cube(Clone)"));
+		Assert.Equal(1, script<background_terrain_creator>().the_object.transform.localScale.y);
+		Assert.DoesNotContain(Engine.live, g => g.name == "terrain_cube(Clone)" && g.transform.localScale.y == 1);
 		Assert.Contains("appeared 100 terrain_cube(Clone)\n", screen);
 		Assert.DoesNotContain("appeared 1 title_text", screen);
 		play("click Continue", "hold s 1.5");

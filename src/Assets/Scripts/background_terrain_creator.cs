@@ -42,14 +42,14 @@ public class background_terrain_creator : MonoBehaviour {
             }
             else
                 x = (object_dist_x * offset) + (object_width * (offset - 1));
-            Instantiate(the_object, new Vector3(origin_point_x + x, (0 + origin_point_y), origin_point_z + y), Quaternion.identity);
+            GameObject instance = (GameObject)Instantiate(the_object, new Vector3(origin_point_x + x, (0 + origin_point_y), origin_point_z + y), Quaternion.identity);
 
             if (imported_item){
-                the_object.transform.localScale = new Vector3(object_width, object_height, Random.Range(0.5f, vertical_range));
-                the_object.transform.eulerAngles = new Vector3(-90, Random.Range(0,90), 0);
+                instance.transform.localScale = new Vector3(object_width, object_height, Random.Range(0.5f, vertical_range));
+                instance.transform.eulerAngles = new Vector3(-90, Random.Range(0,90), 0);
             }
             else
-                the_object.transform.localScale = new Vector3(object_width, Random.Range(0.5f, vertical_range), object_height);
+                instance.transform.localScale = new Vector3(object_width, Random.Range(0.5f, vertical_range), object_height);
         }
     }
     void Main(){
