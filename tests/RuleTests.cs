@@ -51,7 +51,10 @@ public class RuleTests : Game
 		display.level_progress_achievement();
 		Assert.Equal(progress, UnityEngine.PlayerPrefs.GetInt("pref_player_progress"));
 		Assert.Equal(rank, UnityEngine.PlayerPrefs.GetString("pref_player_rank"));
-		Assert.Equal(progress % 10 == 0, level_changer_score_display.rank_up);
+		Assert.Equal(progress >= 10, level_changer_score_display.rank_up);
+		level_changer_score_display.rank_up = false;
+		display.level_progress_achievement();
+		Assert.False(level_changer_score_display.rank_up);
 	}
 
 	[Theory]

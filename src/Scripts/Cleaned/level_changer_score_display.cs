@@ -861,6 +861,7 @@ public class level_changer_score_display : MonoBehaviour {
 				
 			
 			
+		int old_progress = PlayerPrefs.GetInt("pref_player_progress");
 		PlayerPrefs.SetInt("pref_player_progress", (int)total_progress_combined);
 			
 		Application.ExternalCall ("kongregate.stats.submit", "progress", total_progress_combined);
@@ -868,7 +869,7 @@ public class level_changer_score_display : MonoBehaviour {
 		
 		// player rank
 		
-		if(PlayerPrefs.GetInt("pref_player_progress") % 10 == 0){
+		if(PlayerPrefs.GetInt("pref_player_progress") / 10 > old_progress / 10){
 			
 				
 			rank_up = true;
