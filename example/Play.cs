@@ -53,24 +53,24 @@ public static class Play
 		if (word.Length == 0) return "";
 		string[] rest = word.Length > 1 ? word[1].Split(' ') : new string[0];
 		float x, y;
-		if (word[0] == "click" && rest.Length == 2 && float.TryParse(rest[0], NumberStyles.Float, CultureInfo.InvariantCulture, out x) && float.TryParse(rest[1], NumberStyles.Float, CultureInfo.InvariantCulture, out y))
+		if (word[0] == "click" && rest.Length == 2 && number(rest[0], out x) && number(rest[1], out y))
 			return release(x, y);
 		if (word[0] == "click" && word.Length > 1) return click(label(word[1]));
-		if (word[0] == "hold" && rest.Length == 2)
+		if (word[0] == "hold" && rest.Length == 2 && number(rest[1], out x))
 		{
 			foreach (string key in rest[0].Split('+')) Input.keys.Add(key);
-			Engine.run(Math.Max(Engine.step, number(rest[1])));
+			Engine.run(Math.Max(Engine.step, x));
 			Input.keys.Clear();
 			return settle();
 		}
-		if (word[0] == "tilt" && rest.Length == 2)
+		if (word[0] == "tilt" && rest.Length == 2 && number(rest[0], out x) && number(rest[1], out y))
 		{
-			Input.acceleration = new Vector3(number(rest[0]), number(rest[1]), 0);
+			Input.acceleration = new Vector3(x, y, 0);
 			return settle();
 		}
-		if (word[0] == "wait" && rest.Length == 1)
+		if (word[0] == "wait" && rest.Length == 1 && number(rest[0], out x))
 		{
-			Engine.run(number(rest[0]));
+			Engine.run(x);
 			return settle();
 		}
 		return "say: click TEXT, click X Y, hold KEYS SECONDS (keys joined by +), tilt X Y or wait SECONDS";
@@ -83,7 +83,7 @@ public static class Play
 		return "";
 	}
 
-	static float number(string text) { return float.Parse(text, CultureInfo.InvariantCulture); }
+	static bool number(string text, out float value) { return float.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out value); }
 
 	// a text as the screen prints it and click takes it: its whitespace run together into one space
 	static string label(string text) { return Regex.Replace(text, @"\s+", " ").Trim(); }

@@ -18,6 +18,9 @@ public class MenuJobs : Game
 		Assert.True(shows("button", "New Game"));
 		Engine.frame();
 		Assert.True(shows("button", "New Game"));
+		Assert.StartsWith("say: ", Play.line("wait 1s"));
+		Assert.StartsWith("say: ", Play.line("hold d x"));
+		Assert.StartsWith("say: ", Play.line("tilt 0 y"));
 		string file = File.ReadAllText(System.Environment.GetEnvironmentVariable("UNSTOPPABALL_PREFS"));
 		Assert.Contains("int\tlevel_101\t1", file);
 		Assert.Contains("int\tlevel_202\t1", file);
