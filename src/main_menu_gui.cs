@@ -284,7 +284,7 @@ else
 if(  GUI.Button (  rect_adapt  (  10  ,  13  ,  170  ,   80  )  ,  "New Game"  )  )
 {
 new_game();
-s();
+play_click();
 }
 if(  PlayerPrefs.GetInt("level_101")  ==  0  )
 {
@@ -293,32 +293,32 @@ GUI.Box (  rect_adapt  (  10  ,   119  ,  170  ,   80  )  ,  "Continue"  );
 else  if(  GUI.Button (  rect_adapt  (  10  ,  119  ,  170  ,   80  )  ,  "Continue"  )  )
 {
 load_last_level();
-s();
+play_click();
 }
 if(  GUI.Button (  rect_adapt  (  10  ,   225  ,  170  ,   80  )  ,  "Select Level"  )  )
 {
 state  =  7;
-s();
+play_click();
 }
 if(  GUI.Button (  rect_adapt  (  10  ,   331  ,  170  ,   80  )  ,  "Achievements"  )  )
 {
 state  =  8;
-s();
+play_click();
 }
 if(  GUI.Button (  rect_adapt  (  10  ,   437  ,  170  ,   80  )  ,  "Customize"  )  )
 {
 state  =  9;
-s();
+play_click();
 }
 if(  GUI.Button (  rect_adapt  (  10  ,   543  ,  170  ,   80  )  ,  "About"  )  )
 {
 state  =  2;
-s();
+play_click();
 }
 if  (  GUI.Button(  rect_adapt(  810 , 400,  150,  120  ),  ""  ,  invisible_style)  )
 {
 next_song();
-s();
+play_click();
 }
 GUI.DrawTexture(  rect_adapt(  847 , 410,  100,  100 ) ,  next_song_texture  );
 sound_button();
@@ -337,12 +337,12 @@ GUI.Box(  rect_adapt(  210  ,   437  ,  540  ,   80  )  ,  "Comfortaa Font \n by
 if(  GUI.Button (  rect_adapt  (  395  ,  543  ,   170  ,   80  )  ,  "Back"  )  )
 {
 state 	= 	0;
-s();
+play_click();
 }
 if  (  GUI.Button(  rect_adapt(  870, 543,  80,  80  ),  "1/2"  )  )
 {
 state  =  3;
-s();
+play_click();
 }
 }
 
@@ -359,12 +359,12 @@ GUI.Box(  rect_adapt(  485  ,   437  ,  265  ,   80  )  ,  "Clara Vogt"  );
 if(  GUI.Button (  rect_adapt  (  395  ,  543  ,  170  ,   80  )  ,  "Back"  )  )
 {
 state  =  0;
-s();
+play_click();
 }
 if  (  GUI.Button(  rect_adapt(  870  ,   543  ,  80  ,   80  )  ,  "2/2"  )  )
 {
 state  =  2;
-s();
+play_click();
 }
 }
 
@@ -373,38 +373,38 @@ public  void  display_in_game_menu()
 if(  GUI.Button (  rect_adapt  (  10  ,  63  ,   170  ,   80  )  ,  "Continue"  )  )
 {
 continue_game();
-s();
+play_click();
 }
 if(  GUI.Button (  rect_adapt  (  10  ,   169  ,  170  ,   80  )  ,  "Restart Level"  )  )
 {
 replay_level();
-s();
+play_click();
 }
 if(  GUI.Button (  rect_adapt  (  10  ,   275  ,  170  ,   80  )  ,  "Select Level"  )  )
 {
 state  =  6;
-s();
+play_click();
 }
 if(  GUI.Button (  rect_adapt  (  10  ,   381  ,  170  ,   80  )  ,  "Achievements"  )  )
 {
 state  =  5;
-s();
+play_click();
 }
 if(  GUI.Button (  rect_adapt  (  10  ,   487  ,  170  ,   80  )  ,  "Main Menu"  )  )
 {
 load_menu();
-s();
+play_click();
 }
 if  (  GUI.Button(  rect_adapt(  810 ,  0,  150,  150  ),  ""  ,  invisible_style)  )
 {
 continue_game();
-s();
+play_click();
 }
 GUI.DrawTexture(  rect_adapt(  847  ,  13,  100,  100  ) ,  play_texture  );
 if  (  GUI.Button(  rect_adapt(  810 ,  400,  150,  120  ),  ""  ,  invisible_style)  )
 {
 next_song();
-s();
+play_click();
 }
 GUI.DrawTexture(  rect_adapt(  847 , 410,  100,  100 ) ,  next_song_texture  );
 sound_button();
@@ -420,7 +420,7 @@ if  (  GUI.Button(  rect_adapt(  395 ,  543,  170,  80  ),  "Back"  )  )
 {
 state = 4;
 chosen_achievement  =  12;
-s();
+play_click();
 }
 achievement_buttons();
 }
@@ -430,12 +430,12 @@ public  void  display_in_game_select_level()
 if(  GUI.Button (  rect_adapt  ( 300,  543,  170,  80 ),  "Back"  )  )
 {
 state = 4;
-s();
+play_click();
 }
 if  (  GUI.Button(  rect_adapt(  490 , 543 ,  170,  80  ),  "Play Level"  )  )
 {
 load_level();
-s();
+play_click();
 }
 GUI.Box(  rect_adapt(  210 ,225,  260,  80  )  ,  chosen_level  );
 GUI.Box(  rect_adapt(  297,  331,  366 , 188  )  ,  ""  );
@@ -450,12 +450,12 @@ public  void  display_select_level()
 if(  GUI.Button (  rect_adapt  ( 300,  543,  170,  80   ),  "Back"  )  )
 {
 state 	= 	0;
-s();
+play_click();
 }
 if(  GUI.Button (  rect_adapt  ( 490,  543,  170,  80   ),  "Play Level"  )  )
 {
 load_level();
-s();
+play_click();
 }
 GUI.Box(  rect_adapt(  210  ,225,  260,  80  )  ,  chosen_level  );
 GUI.Box(  rect_adapt(  297,  331,  366 , 188  )  ,  ""  );
@@ -471,13 +471,13 @@ if  (  GUI.Button(  rect_adapt(  395 ,  543,  170,  80  ),  "Back"  )  )
 {
 state = 0;
 chosen_achievement  =  12;
-s();
+play_click();
 }
 achievement_buttons();
 if  (  GUI.Button(  rect_adapt(  730  ,   437  ,  220  ,   80  )  ,  "Reset statistics"  )  )
 {
 state  =  10;
-s();
+play_click();
 }
 }
 
@@ -486,7 +486,7 @@ public  void  display_customize()
 if(  GUI.Button (  rect_adapt  (  395  ,   543  ,  170  ,   80  )  ,  "Back"  )  )
 {
 state 	= 	0;
-s();
+play_click();
 PlayerPrefs.SetString(  "ball_color"  ,  ball_color.ToString()  );
 PlayerPrefs.SetString(  "ball_core"  ,  ball_core.ToString()  );
 PlayerPrefs.Flush();
@@ -495,37 +495,37 @@ if(  GUI.Button (  rect_adapt  (  10  ,  13  ,  170  ,   80  )  ,  "Red"  )  )
 {
 ball_color  =  "red";
 ball_core_display.renderer.material  =  color_red;
-s();
+play_click();
 }
 if(  GUI.Button (  rect_adapt  (  10  ,  119  ,  170  ,   80  )  ,  "Gold"  )  )
 {
 ball_color  =  "gold";
 ball_core_display.renderer.material  =  color_gold;
-s();
+play_click();
 }
 if(  GUI.Button (  rect_adapt  (  10  ,   225  ,  170  ,   80  )  ,  "Green"  )  )
 {
 ball_color  =  "green";
 ball_core_display.renderer.material  =  color_green;
-s();
+play_click();
 }
 if(  GUI.Button (  rect_adapt  (  10  ,   331  ,  170  ,   80  )  ,  "Cyan"  )  )
 {
 ball_color  =  "cyan";
 ball_core_display.renderer.material  =  color_cyan;
-s();
+play_click();
 }
 if(  GUI.Button (  rect_adapt  (  10  ,   437  ,  170  ,   80  )  ,  "Violet"  )  )
 {
 ball_color  =  "violet";
 ball_core_display.renderer.material  =  color_violet;
-s();
+play_click();
 }
 if(  GUI.Button (  rect_adapt  (  10  ,  543  ,  170  ,  80  )  ,  "Silver"  )  )
 {
 ball_color  =  "silver";
 ball_core_display.renderer.material  =  color_silver;
-s();
+play_click();
 }
 
 
@@ -533,37 +533,37 @@ if(  GUI.Button (  rect_adapt  (  780  ,  13  ,  170  ,   80  )  ,  "Isocahedron
 {
 ball_core  =  "iso";
 ball_core_display.mesh  =  mesh_iso;
-s();
+play_click();
 }
 if(  GUI.Button (  rect_adapt  (  780  ,  119  ,  170  ,   80  )  ,  "Pyramid"  )  )
 {
 ball_core  =  "pyramid";
 ball_core_display.mesh  =  mesh_pyramid;
-s();
+play_click();
 }
 if(  GUI.Button (  rect_adapt  (  780  ,   225  ,  170  ,   80  )  ,  "Cube"  )  )
 {
 ball_core  =  "cube";
 ball_core_display.mesh  =  mesh_cube;
-s();
+play_click();
 }
 if(  GUI.Button (  rect_adapt  (  780  ,   331  ,  170  ,   80  )  ,  "Cross"  )  )
 {
 ball_core  =  "cross";
 ball_core_display.mesh  =  mesh_cross;
-s();
+play_click();
 }
 if(  GUI.Button (  rect_adapt  (  780  ,   437  ,  170  ,   80  )  ,  "Star"  )  )
 {
 ball_core  =  "star";
 ball_core_display.mesh  =  mesh_star;
-s();
+play_click();
 }
 if(  GUI.Button (  rect_adapt  (  780  ,   543  ,  170  ,   80  )  ,  "Sphere"  )  )
 {
 ball_core  =  "sphere";
 ball_core_display.mesh  =  mesh_sphere;
-s();
+play_click();
 }
 }
 
@@ -574,12 +574,12 @@ if  (  GUI.Button(  rect_adapt(  395 ,  437,  170,  80  ),  "Yes"  )  )
 {
 chosen_achievement  =  12;
 reset_stats();
-s();
+play_click();
 }
 if  (  GUI.Button(  rect_adapt(  395 ,   543,  170,   80  ),  "No. \n Go back."  )  )
 {
 state = 8;
-s();
+play_click();
 }
 }
 
@@ -589,7 +589,7 @@ GUI.DrawTexture(  rect_adapt(  10  ,  13,  300,  100  )  ,  star_textures[  leve
 if  (  GUI.Button(  rect_adapt(  810  ,  0,  150,  150  ),  ""  ,  invisible_style)  )
 {
 pause_game();
-s();
+play_click();
 }
 GUI.DrawTexture(  rect_adapt(  847  ,  13,  100,  100  )  ,  pause_texture  );
 sound_button();
@@ -649,17 +649,17 @@ StartCoroutine(achievement());
 if  (  GUI.Button(  rect_adapt(  205  ,  543,  170,  80  ),  "Main Menu"  )  )
 {
 load_menu();
-s();
+play_click();
 }
 if  (  GUI.Button(  rect_adapt(  395  ,  543,  170,  80  ),  "Replay Level"  )  )
 {
 replay_level();
-s();
+play_click();
 }
 if  (  GUI.Button(  rect_adapt(  585  ,  543,  170,  80  ),  "Next Level"  )  )
 {
 next_level();
-s();
+play_click();
 }
 GUI.Box(  rect_adapt(  205  ,  13,  550,  80  )  ,  "Level complete!"  );
 GUI.DrawTexture(  rect_adapt(  96  ,  224  ,  768  ,  256  ),  star_textures[  level_changer.star_score  ]  );
@@ -680,7 +680,7 @@ GUI.Box(  rect_adapt(  205  ,  437,  550,  80  )  ,  "Nicely done! \n Care to pl
 if(  GUI.Button (  rect_adapt  ( 395,  543,  170,  80   ),  "Main Menu"  )  )
 {
 load_menu();
-s();
+play_click();
 }
 sound_button();
 }
@@ -701,7 +701,7 @@ return;
 if  (  GUI.Button(  rect_adapt(  810 ,  0,  150,  150  ),  ""  ,  invisible_style)  )
 {
 pause_game();
-s();
+play_click();
 }
 GUI.DrawTexture(  rect_adapt(  847  ,  13,  100,  100   ),  pause_texture   );
 GUI.Box(  rect_adapt(  91  ,  123,  778,  394  )  ,  ""  );
@@ -709,7 +709,7 @@ GUI.DrawTexture(  rect_adapt(  96  ,  128,  768,  384  )  ,  level_iphone_textur
 if  (  GUI.Button(  rect_adapt(  810 ,  520,  150,  120  ),  ""  ,  invisible_style)  )
 {
 mute_sound_menu();
-s();
+play_click();
 }
 if  (  music_on  )
 {
@@ -735,7 +735,7 @@ GUI.Box(  rect_adapt(  91  ,  123,  778,  394  )  ,  ""  );
 GUI.DrawTexture(  rect_adapt(  96  ,  128,  768,  384  )  ,  tutorial_texture,  ScaleMode.StretchToFill  );
 if  (  GUI.Button(  rect_adapt(  395  ,  543,  170,  80  ),  "Continue"  )  )
 {
-s();
+play_click();
 state 	= 	14;
 }
 sound_button();
@@ -747,7 +747,7 @@ public  void  sound_button()
 if  (  GUI.Button(  rect_adapt(  810  ,  520,  150,  120  ),  ""  ,  invisible_style)  )
 {
 mute_sound_menu();
-s();
+play_click();
 }
 if  (  music_on  )
 {
@@ -769,7 +769,7 @@ else  if(  GUI.Button (  rect_adapt  (  10  ,  13  ,  80  ,   80  )  ,  "1-01"  
 {
 chosen_level  =  "1-01 illumination";
 chosen_screen_pic  =  0;
-s();
+play_click();
 level_stars  =  PlayerPrefs.GetInt("level_101_progress");
 }
 if  (  PlayerPrefs.GetInt("level_102b")  ==  0  )
@@ -780,7 +780,7 @@ else  if(  GUI.Button (  rect_adapt  (  110  ,  13  ,  80  ,   80  )  ,  "1-02" 
 {
 chosen_level  =  "1-02 rotation";
 chosen_screen_pic  =  1;
-s();
+play_click();
 level_stars  =  PlayerPrefs.GetInt("level_102b_progress");
 }
 if  (  PlayerPrefs.GetInt("level_111")  ==  0  )
@@ -791,7 +791,7 @@ else  if(  GUI.Button (  rect_adapt  (  210  ,  13  ,  80  ,   80  )  ,  "1-03" 
 {
 chosen_level  =  "1-03 apprehension";
 chosen_screen_pic  =  2;
-s();
+play_click();
 level_stars  =  PlayerPrefs.GetInt("level_111_progress");
 }
 if  (  PlayerPrefs.GetInt("level_104")  ==  0  )
@@ -802,7 +802,7 @@ else  if(  GUI.Button (  rect_adapt  (  310  ,  13  ,  80  ,   80  )  ,  "1-04" 
 {
 chosen_level  =  "1-04 patience";
 chosen_screen_pic  =  3;
-s();
+play_click();
 level_stars  =  PlayerPrefs.GetInt("level_104_progress");
 }
 if  (  PlayerPrefs.GetInt("level_106")  ==  0  )
@@ -813,7 +813,7 @@ else  if(  GUI.Button (  rect_adapt  (  10  ,  119  ,  80  ,   80  )  ,  "1-05" 
 {
 chosen_level  =  "1-05 elevation";
 chosen_screen_pic  =  4;
-s();
+play_click();
 level_stars  =  PlayerPrefs.GetInt("level_106_progress");
 }
 if  (  PlayerPrefs.GetInt("level_107")  ==  0  )
@@ -824,7 +824,7 @@ else  if(  GUI.Button (  rect_adapt  (  110  ,  119  ,  80  ,   80  )  ,  "1-06"
 {
 chosen_level  =  "1-06 circulation";
 chosen_screen_pic  =  5;
-s();
+play_click();
 level_stars  =  PlayerPrefs.GetInt("level_107_progress");
 }
 if  (  PlayerPrefs.GetInt("level_108")  ==  0  )
@@ -835,7 +835,7 @@ else  if(  GUI.Button (  rect_adapt  (  210  ,  119  ,  80  ,   80  )  ,  "1-07"
 {
 chosen_level  =  "1-07 confrontation";
 chosen_screen_pic  =  6;
-s();
+play_click();
 level_stars  =  PlayerPrefs.GetInt("level_108_progress");
 }
 if  (  PlayerPrefs.GetInt("level_107b")  ==  0  )
@@ -846,7 +846,7 @@ else  if(  GUI.Button (  rect_adapt  (  310  ,  119  ,  80  ,   80  )  ,  "1-08"
 {
 chosen_level  =  "1-08 precision";
 chosen_screen_pic  =  7;
-s();
+play_click();
 level_stars  =  PlayerPrefs.GetInt("level_107b_progress");
 }
 if  (  PlayerPrefs.GetInt("level_109")  ==  0  )
@@ -857,7 +857,7 @@ else  if(  GUI.Button (  rect_adapt  (  10  ,  225  ,  80  ,   80  )  ,  "1-09" 
 {
 chosen_level  =  "1-09 reversal";
 chosen_screen_pic  =  8;
-s();
+play_click();
 level_stars  =  PlayerPrefs.GetInt("level_109_progress");
 }
 if  (  PlayerPrefs.GetInt("level_113")  ==  0  )
@@ -868,7 +868,7 @@ else  if(  GUI.Button (  rect_adapt  (  110  ,  225  ,  80  ,   80  )  ,  "1-10"
 {
 chosen_level  =  "1-10 collisions";
 chosen_screen_pic  =  9;
-s();
+play_click();
 level_stars  =  PlayerPrefs.GetInt("level_113_progress");
 }
 if  (  PlayerPrefs.GetInt("level_110")  ==  0  )
@@ -879,7 +879,7 @@ else  if(  GUI.Button (  rect_adapt  (  10  ,  331  ,  80  ,   80  )  ,  "1-11" 
 {
 chosen_level  =  "1-11 experience";
 chosen_screen_pic  =  10;
-s();
+play_click();
 level_stars  =  PlayerPrefs.GetInt("level_110_progress");
 }
 if  (  PlayerPrefs.GetInt("level_114")  ==  0  )
@@ -890,7 +890,7 @@ else  if(  GUI.Button (  rect_adapt  (  110  ,  331  ,  80  ,   80  )  ,  "1-12"
 {
 chosen_level  =  "1-12 vertigo";
 chosen_screen_pic  =  11;
-s();
+play_click();
 level_stars  =  PlayerPrefs.GetInt("level_114_progress");
 }
 if  (  PlayerPrefs.GetInt("level_115")  ==  0  )
@@ -901,7 +901,7 @@ else  if(  GUI.Button (  rect_adapt  (  10  ,  437  ,  80  ,   80  )  ,  "1-13" 
 {
 chosen_level  =  "1-13 evasion";
 chosen_screen_pic  =  12;
-s();
+play_click();
 level_stars  =  PlayerPrefs.GetInt("level_115_progress");
 }
 if  (  PlayerPrefs.GetInt("level_112")  ==  0  )
@@ -912,7 +912,7 @@ else  if(  GUI.Button (  rect_adapt  (  110  ,  437  ,  80  ,   80  )  ,  "1-14"
 {
 chosen_level  =  "1-14 duality";
 chosen_screen_pic  =  13;
-s();
+play_click();
 level_stars  =  PlayerPrefs.GetInt("level_112_progress");
 }
 if  (  PlayerPrefs.GetInt("level_202")  ==  0  )
@@ -923,7 +923,7 @@ else  if(  GUI.Button (  rect_adapt  (  570  ,  13  ,  80  ,   80  )  ,  "2-01" 
 {
 chosen_level  =  "2-01 adherence";
 chosen_screen_pic  =  14;
-s();
+play_click();
 level_stars  =  PlayerPrefs.GetInt("level_202_progress");
 }
 if  (  PlayerPrefs.GetInt("level_203")  ==  0  )
@@ -934,7 +934,7 @@ else  if(  GUI.Button (  rect_adapt  (  670  ,  13  ,  80  ,   80  )  ,  "2-02" 
 {
 chosen_level  =  "2-02 momentum";
 chosen_screen_pic  =  15;
-s();
+play_click();
 level_stars  =  PlayerPrefs.GetInt("level_203_progress");
 }
 if  (  PlayerPrefs.GetInt("level_201")  ==  0  )
@@ -945,7 +945,7 @@ else  if(  GUI.Button (  rect_adapt  (  770  ,  13  ,  80  ,   80  )  ,  "2-03" 
 {
 chosen_level  =  "2-03 existence";
 chosen_screen_pic  =  16;
-s();
+play_click();
 level_stars  =  PlayerPrefs.GetInt("level_201_progress");
 }
 if  (  PlayerPrefs.GetInt("level_205")  ==  0  )
@@ -956,7 +956,7 @@ else  if(  GUI.Button (  rect_adapt  (  870  ,  13  ,  80  ,   80  )  ,  "2-04" 
 {
 chosen_level  =  "2-04 verticality";
 chosen_screen_pic  =  17;
-s();
+play_click();
 level_stars  =  PlayerPrefs.GetInt("level_205_progress");
 }
 if  (  PlayerPrefs.GetInt("level_204")  ==  0  )
@@ -967,7 +967,7 @@ else  if(  GUI.Button (  rect_adapt  (  570  ,  119  ,  80  ,   80  )  ,  "2-05"
 {
 chosen_level  =  "2-05 timing";
 chosen_screen_pic  =  18;
-s();
+play_click();
 level_stars  =  PlayerPrefs.GetInt("level_204_progress");
 }
 if  (  PlayerPrefs.GetInt("level_206")  ==  0  )
@@ -978,7 +978,7 @@ else  if(  GUI.Button (  rect_adapt  (  670  ,  119  ,  80  ,   80  )  ,  "2-06"
 {
 chosen_level  =  "2-06 angularity";
 chosen_screen_pic  =  19;
-s();
+play_click();
 level_stars  =  PlayerPrefs.GetInt("level_206_progress");
 }
 if  (  PlayerPrefs.GetInt("level_208")  ==  0  )
@@ -989,7 +989,7 @@ else  if(  GUI.Button (  rect_adapt  (  770  ,  119  ,  80  ,   80  )  ,  "2-07"
 {
 chosen_level  =  "2-07 ambivalence";
 chosen_screen_pic  =  20;
-s();
+play_click();
 level_stars  =  PlayerPrefs.GetInt("level_208_progress");
 }
 if  (  PlayerPrefs.GetInt("level_210")  ==  0  )
@@ -1000,7 +1000,7 @@ else  if(  GUI.Button (  rect_adapt  (  870  ,  119  ,  80  ,   80  )  ,  "2-08"
 {
 chosen_level  =  "2-08 endurance";
 chosen_screen_pic  =  21;
-s();
+play_click();
 level_stars  =  PlayerPrefs.GetInt("level_210_progress");
 }
 if  (  PlayerPrefs.GetInt("level_207")  ==  0  )
@@ -1011,7 +1011,7 @@ else  if(  GUI.Button (  rect_adapt  (  770  ,  225  ,  80  ,   80  )  ,  "2-09"
 {
 chosen_level  =  "2-09 gravity";
 chosen_screen_pic  =  22;
-s();
+play_click();
 level_stars  =  PlayerPrefs.GetInt("level_207_progress");
 }
 if  (  PlayerPrefs.GetInt("level_209")  ==  0  )
@@ -1022,7 +1022,7 @@ else  if(  GUI.Button (  rect_adapt  (  870  ,  225  ,  80  ,   80  )  ,  "2-10"
 {
 chosen_level  =  "2-10 acceleration";
 chosen_screen_pic  =  23;
-s();
+play_click();
 level_stars  =  PlayerPrefs.GetInt("level_209_progress");
 }
 if  (  PlayerPrefs.GetInt("level_212")  ==  0  )
@@ -1033,7 +1033,7 @@ else  if(  GUI.Button (  rect_adapt  (  770  ,  331  ,  80  ,   80  )  ,  "2-11"
 {
 chosen_level  =  "2-11 exposure";
 chosen_screen_pic  =  24;
-s();
+play_click();
 level_stars  =  PlayerPrefs.GetInt("level_212_progress");
 }
 if  (  PlayerPrefs.GetInt("level_215")  ==  0  )
@@ -1044,7 +1044,7 @@ else  if(  GUI.Button (  rect_adapt  (  870  ,  331  ,  80  ,   80  )  ,  "2-12"
 {
 chosen_level  =  "2-12 speed >>>";
 chosen_screen_pic  =  25;
-s();
+play_click();
 level_stars  =  PlayerPrefs.GetInt("level_215_progress");
 }
 if  (  PlayerPrefs.GetInt("level_211")  ==  0  )
@@ -1055,7 +1055,7 @@ else  if(  GUI.Button (  rect_adapt  (  770  ,  437  ,  80  ,   80  )  ,  "2-13"
 {
 chosen_level  =  "2-13 creativity";
 chosen_screen_pic  =  26;
-s();
+play_click();
 level_stars  =  PlayerPrefs.GetInt("level_211_progress");
 }
 if  (  PlayerPrefs.GetInt("level_214")  ==  0  )
@@ -1066,7 +1066,7 @@ else  if(  GUI.Button (  rect_adapt  (  870  ,  437  ,  80  ,   80  )  ,  "2-14"
 {
 chosen_level  =  "2-14 constraints";
 chosen_screen_pic  =  27;
-s();
+play_click();
 level_stars  =  PlayerPrefs.GetInt("level_214_progress");
 }
 if  (  PlayerPrefs.GetInt("level_213")  ==  0  )
@@ -1077,7 +1077,7 @@ else  if(  GUI.Button (  rect_adapt  (  770  ,  543  ,  80  ,   80  )  ,  "2-15"
 {
 chosen_level  =  "2-15 redundancy";
 chosen_screen_pic  =  28;
-s();
+play_click();
 level_stars  =  PlayerPrefs.GetInt("level_213_progress");
 }
 if  (  PlayerPrefs.GetInt("level_216")  ==  0  )
@@ -1088,7 +1088,7 @@ else  if(  GUI.Button (  rect_adapt  (  870  ,  543  ,  80  ,   80  )  ,  "2-16"
 {
 chosen_level  =  "2-16 reflections";
 chosen_screen_pic  =  29;
-s();
+play_click();
 level_stars  =  PlayerPrefs.GetInt("level_216_progress");
 }
 }
@@ -1201,156 +1201,156 @@ if  (  PlayerPrefs.GetInt("pref_achievement_01")  ==  1  )
 if(  GUI.Button (  rect_adapt  (  10  ,  13  ,  220  ,  80  )  ,  achievement_view[  0  ]  ,  pic_button_style  )  )
 {
 chosen_achievement  =  0;
-s();
+play_click();
 }
 }
 else if  (  GUI.Button(  rect_adapt(  10  ,  13  ,  220  ,  80  )  ,  lock_texture  ,  pic_button_style))
 {
 chosen_achievement  =  13;
-s();
+play_click();
 }
 if  (  PlayerPrefs.GetInt("pref_achievement_02")  ==  1  )
 {
 if(  GUI.Button (  rect_adapt  (  250  ,  13  ,  220  ,  80  )  ,  achievement_view[  1  ]  ,  pic_button_style  )  )
 {
 chosen_achievement  =  1;
-s();
+play_click();
 }
 }
 else if  (  GUI.Button(  rect_adapt(  250  ,  13  ,  220  ,  80  )  ,  lock_texture  ,  pic_button_style))
 {
 chosen_achievement  =  14;
-s();
+play_click();
 }
 if  (  PlayerPrefs.GetInt("pref_achievement_03")  ==  1  )
 {
 if(  GUI.Button (  rect_adapt  (  490  ,  13  ,  220  ,  80  )  ,  achievement_view[  2  ]  ,  pic_button_style  )  )
 {
 chosen_achievement  =  2;
-s();
+play_click();
 }
 }
 else if  (  GUI.Button(  rect_adapt(  490  ,  13  ,  220  ,  80  )  ,  lock_texture  ,  pic_button_style))
 {
 chosen_achievement  =  15;
-s();
+play_click();
 }
 if  (  PlayerPrefs.GetInt("pref_achievement_04")  ==  1  )
 {
 if(  GUI.Button (  rect_adapt  (  730  ,  13  ,  220  ,  80  )  ,  achievement_view[  3  ]  ,  pic_button_style  )  )
 {
 chosen_achievement  =  3;
-s();
+play_click();
 }
 }
 else if  (  GUI.Button(  rect_adapt(  730  ,  13  ,  220  ,  80  )  ,  lock_texture  ,  pic_button_style))
 {
 chosen_achievement  =  16;
-s();
+play_click();
 }
 if  (  PlayerPrefs.GetInt("pref_achievement_05")  ==  1  )
 {
 if(  GUI.Button (  rect_adapt  (  10  ,  119  ,  220  ,  80  )  ,  achievement_view[  4  ]  ,  pic_button_style  )  )
 {
 chosen_achievement  =  4;
-s();
+play_click();
 }
 }
 else if  (  GUI.Button(  rect_adapt(  10  ,  119  ,  220  ,  80  )  ,  lock_texture  ,  pic_button_style))
 {
 chosen_achievement  =  17;
-s();
+play_click();
 }
 if  (  PlayerPrefs.GetInt("pref_achievement_06")  ==  1  )
 {
 if(  GUI.Button (  rect_adapt  (  250  ,  119  ,  220  ,  80  )  ,  achievement_view[  5  ]  ,  pic_button_style  )  )
 {
 chosen_achievement  =  5;
-s();
+play_click();
 }
 }
 else if  (  GUI.Button(  rect_adapt(  250  ,  119  ,  220  ,  80  )  ,  lock_texture  ,  pic_button_style))
 {
 chosen_achievement  =  18;
-s();
+play_click();
 }
 if  (  PlayerPrefs.GetInt("pref_achievement_07")  ==  1  )
 {
 if(  GUI.Button (  rect_adapt  (  490  ,  119  ,  220  ,  80  )  ,  achievement_view[  6  ]  ,  pic_button_style  )  )
 {
 chosen_achievement  =  6;
-s();
+play_click();
 }
 }
 else if  (  GUI.Button(  rect_adapt(  490  ,  119  ,  220  ,  80  )  ,  lock_texture  ,  pic_button_style))
 {
 chosen_achievement  =  19;
-s();
+play_click();
 }
 if  (  PlayerPrefs.GetInt("pref_achievement_08")  ==  1  )
 {
 if(  GUI.Button (  rect_adapt  (  730  ,  119  ,  220  ,  80  )  ,  achievement_view[  7  ]  ,  pic_button_style  )  )
 {
 chosen_achievement  =  7;
-s();
+play_click();
 }
 }
 else if  (  GUI.Button(  rect_adapt(  730  ,  119  ,  220  ,  80  )  ,  lock_texture  ,  pic_button_style))
 {
 chosen_achievement  =  20;
-s();
+play_click();
 }
 if  (  PlayerPrefs.GetInt("pref_achievement_09")  ==  1  )
 {
 if(  GUI.Button (  rect_adapt  (  10  ,  225  ,  220  ,  80  )  ,  achievement_view[  8  ]  ,  pic_button_style  )  )
 {
 chosen_achievement  =  8;
-s();
+play_click();
 }
 }
 else if  (  GUI.Button(  rect_adapt(  10  ,  225  ,  220  ,  80  )  ,  lock_texture  ,  pic_button_style))
 {
 chosen_achievement  =  21;
-s();
+play_click();
 }
 if  (  PlayerPrefs.GetInt("pref_achievement_10")  ==  1  )
 {
 if(  GUI.Button (  rect_adapt  (  250  ,  225  ,  220  ,  80  )  ,  achievement_view[  9  ]  ,  pic_button_style  )  )
 {
 chosen_achievement  =  9;
-s();
+play_click();
 }
 }
 else if  (  GUI.Button(  rect_adapt(  250  ,  225  ,  220  ,  80  )  ,  lock_texture  ,  pic_button_style))
 {
 chosen_achievement  =  22;
-s();
+play_click();
 }
 if  (  PlayerPrefs.GetInt("pref_achievement_11")  ==  1  )
 {
 if(  GUI.Button (  rect_adapt  (  490  ,  225  ,  220  ,  80  )  ,  achievement_view[  10  ]  ,  pic_button_style  )  )
 {
 chosen_achievement  =  10;
-s();
+play_click();
 }
 }
 else if  (  GUI.Button(  rect_adapt(  490  ,  225  ,  220  ,  80  )  ,  lock_texture  ,  pic_button_style))
 {
 chosen_achievement  =  23;
-s();
+play_click();
 }
 if  (  PlayerPrefs.GetInt("pref_achievement_12")  ==  1  )
 {
 if(  GUI.Button (  rect_adapt  (  730  ,  225  ,  220  ,  80  )  ,  achievement_view[  11  ]  ,  pic_button_style  )  )
 {
 chosen_achievement  =  11;
-s();
+play_click();
 }
 }
 else if  (  GUI.Button(  rect_adapt(  730  ,  225  ,  220  ,  80  )  ,  lock_texture  ,  pic_button_style))
 {
 chosen_achievement  =  24;
-s();
+play_click();
 }
 GUI.Box(  rect_adapt(  10  ,  331  ,  220  ,  80  )  ,  "Destructions: \n"  +  PlayerPrefs.GetInt("pref_player_deaths")  );
 GUI.Box(  rect_adapt(  10  ,  437  ,  220  ,  80  )  ,  "Stars: \n"  +  PlayerPrefs.GetInt("pref_player_progress")  +  "/90"  );
@@ -1595,7 +1595,7 @@ if  (  Input.acceleration.y  >=  (  -acc_level  )  )
 {
 Time.timeScale 	= 	1;
 state 	= 	11;
-s();
+play_click();
 Screen.sleepTimeout  =  -1;
 player_ball.level_iphone_prompt  =  false;
 }
@@ -1636,7 +1636,7 @@ yield  return  new  WaitForSeconds(2.5f);
 achievement_unlocked  =  false;
 }
 
-public  void  s()
+public  void  play_click()
 {
 if  (  sound_source.music_on  )
 {
