@@ -1438,40 +1438,40 @@ small_text_style.font  =  fonts[  3  ];
 }
 }
 
-public  Rect  rect_adapt(  int  a  ,  int  b  ,  int  c  ,  int  d  )
+public  Rect  rect_adapt(  int  x  ,  int  y  ,  int  width  ,  int  height  )
 {
-int  x  =  0;
-int  y  =  0;
+int  base_height  =  0;
+int  base_width  =  0;
 if  (  screenType  ==  1.5f  )
 {
-y  =  960;
-x  =  640;
+base_width  =  960;
+base_height  =  640;
 }
 else if  (  screenType  ==  1.6f  )
 {
-y  =  960;
-x  =  640;
+base_width  =  960;
+base_height  =  640;
 }
 else if  (  screenType  ==  1.33f  )
 {
-y  =  960;
-x  =  640;
+base_width  =  960;
+base_height  =  640;
 }
 else if  (  screenType  ==  1.66f  )
 {
-y  =  960;
-x  =  640;
+base_width  =  960;
+base_height  =  640;
 }
 else if  (  screenType  ==  1.77f  )
 {
-y  =  960;
-x  =  640;
+base_width  =  960;
+base_height  =  640;
 }
-a  =  (int)Mathf.Round(  a  *  Screen.width  /  y  );
-b  =  (int)Mathf.Round(  b  *  Screen.height  /  x  );
-c  =  (int)Mathf.Round(  c  *  Screen.width  /  y  );
-d  =  (int)Mathf.Round(  d  *  Screen.height  /  x  );
-return  new  Rect(  a  ,  b  ,  c  ,  d  );
+x  =  (int)Mathf.Round(  x  *  Screen.width  /  base_width  );
+y  =  (int)Mathf.Round(  y  *  Screen.height  /  base_height  );
+width  =  (int)Mathf.Round(  width  *  Screen.width  /  base_width  );
+height  =  (int)Mathf.Round(  height  *  Screen.height  /  base_height  );
+return  new  Rect(  x  ,  y  ,  width  ,  height  );
 }
 
 public  void  OnApplicationPause()
