@@ -46,8 +46,6 @@ public class level_changer_score_display : MonoBehaviour {
 
 	public void OnGUI(){
 		
-		bool false_value = true;
-		
 		if(activated == true){
 			
 			guiText.pixelOffset = new Vector2(Screen.width * -540 / 1440, Screen.height * 230 / 900);	
@@ -96,7 +94,7 @@ public class level_changer_score_display : MonoBehaviour {
 			
 			if(rank_up == true)
 			
-				if(trophy_unlocked == false_value)
+				if(trophy_unlocked == true)
 				
 					GUI.Box(new Rect(Screen.width * 80 / 1440, Screen.height * 100 / 900, Screen.width * 150 / 1440, Screen.height * 295 / 900), icon_rank_up);
 				
