@@ -112,7 +112,7 @@ public class level_changer : MonoBehaviour {
 				audio.PlayOneShot(sound_effect);
 			
 			//Unload and progress information
-			PreviewLabs.PlayerPrefs.SetString("pref_last_level", next_level.ToString());
+			PreviewLabs.PlayerPrefs.SetString("pref_last_level", next_level);
 			PreviewLabs.PlayerPrefs.SetInt(next_level, 1); //Mark as played
 			PreviewLabs.PlayerPrefs.Flush();
 			

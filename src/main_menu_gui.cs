@@ -487,8 +487,8 @@ if(  GUI.Button (  rect_adapt  (  395  ,   543  ,  170  ,   80  )  ,  "Back"  ) 
 {
 state 	= 	0;
 play_click();
-PlayerPrefs.SetString(  "ball_color"  ,  ball_color.ToString()  );
-PlayerPrefs.SetString(  "ball_core"  ,  ball_core.ToString()  );
+PlayerPrefs.SetString(  "ball_color"  ,  ball_color  );
+PlayerPrefs.SetString(  "ball_core"  ,  ball_core  );
 PlayerPrefs.Flush();
 }
 if(  GUI.Button (  rect_adapt  (  10  ,  13  ,  170  ,   80  )  ,  "Red"  )  )
@@ -1095,7 +1095,7 @@ level_stars  =  PlayerPrefs.GetInt("level_216_progress");
 
 public  void  achievement_buttons()
 {
-GUI.Box(  rect_adapt(  250  ,  331  ,  460  ,   80  )  ,  achievement_text.ToString()  );
+GUI.Box(  rect_adapt(  250  ,  331  ,  460  ,   80  )  ,  achievement_text  );
 if  (  chosen_achievement  ==  0  )
 {
 achievement_text  =  "Chapter 1 completed";

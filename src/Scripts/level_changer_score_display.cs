@@ -136,7 +136,7 @@ public class level_changer_score_display : MonoBehaviour {
 			
 			guiText.text += "                           " + "fragments found: " + level_changer.actual_bonus_score.ToString() + "/" + point_display_bonus.all_mini_fragments.ToString() + "\n\n";
 			
-			guiText.text += "                           " + "secret found: " + level_changer.score_secret.ToString() + "\n\n";
+			guiText.text += "                           " + "secret found: " + level_changer.score_secret + "\n\n";
 			
 			guiText.text += "                           " + "final score: " + "\n\n\n\n\n";
 		

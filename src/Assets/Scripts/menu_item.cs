@@ -34,14 +34,14 @@ public class menu_item : MonoBehaviour
         if(delayed_activation == true){
         	renderer.enabled = false;
         	shell.renderer.enabled = false;
-        	((TextMesh)text_object.GetComponent(typeof(TextMesh))).text = string.Empty;
+        	text_object.text = string.Empty;
         	if(PlayerPrefs.GetInt("pref_main_menu_load_external") == 1)
         		yield return new WaitForSeconds (0.75f);
         	else 
         		yield return new WaitForSeconds (7.5f);
         	renderer.enabled = true;
         	shell.renderer.enabled = true;
-        	((TextMesh)text_object.GetComponent(typeof(TextMesh))).text = show_text_standard;
+        	text_object.text = show_text_standard;
         	text_activated = true;
         }else{
         	text_activated = true;
@@ -57,7 +57,7 @@ public class menu_item : MonoBehaviour
     
     public virtual void Update (){
         if(text_activated == true){
-                ((TextMesh)text_object.GetComponent(typeof(TextMesh))).text = display_text;
+                text_object.text = display_text;
         }
         
     }
@@ -488,23 +488,23 @@ public class menu_item : MonoBehaviour
             display_text = "level aced" + "\n" + PlayerPrefs.GetInt("pref_player_level_aced").ToString() + "/30";
 
         }else if(button_id == 51){
-            ((TextMesh)text_object.GetComponent(typeof(TextMesh))).fontSize = 29;
+            text_object.fontSize = 29;
         }else if(button_id == 52){
-            ((TextMesh)text_object.GetComponent(typeof(TextMesh))).fontSize = 29;
+            text_object.fontSize = 29;
         }else if(button_id == 53){
-            ((TextMesh)text_object.GetComponent(typeof(TextMesh))).fontSize = 29;
+            text_object.fontSize = 29;
         }else if(button_id == 54){
-            ((TextMesh)text_object.GetComponent(typeof(TextMesh))).fontSize = 29;
+            text_object.fontSize = 29;
         }else if(button_id == 55){
-            ((TextMesh)text_object.GetComponent(typeof(TextMesh))).fontSize = 29;
+            text_object.fontSize = 29;
         }else if(button_id == 56){
-            ((TextMesh)text_object.GetComponent(typeof(TextMesh))).fontSize = 29;
+            text_object.fontSize = 29;
         }else if(button_id == 57){
-            ((TextMesh)text_object.GetComponent(typeof(TextMesh))).fontSize = 29;
+            text_object.fontSize = 29;
         }else if(button_id == 58){
-            ((TextMesh)text_object.GetComponent(typeof(TextMesh))).fontSize = 29;
+            text_object.fontSize = 29;
         }else if(button_id == 59){
-            ((TextMesh)text_object.GetComponent(typeof(TextMesh))).fontSize = 29;
+            text_object.fontSize = 29;
 
         }else if(button_id == 8){
             display_text = "your rank:" + "\n" +PlayerPrefs.GetString("pref_player_rank");
