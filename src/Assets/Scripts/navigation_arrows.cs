@@ -39,424 +39,285 @@ public class navigation_arrows : MonoBehaviour {
 	}
 	
 	public virtual void Start(){
-		foreach (Transform ua in nav_arrow) {
-			Renderer arrow_renderer = ua.renderer;
-			arrow_renderer.enabled = false;
+		foreach (Transform arrow in nav_arrow) {
+			arrow.renderer.enabled = false;
 		}
 	}
 	
 	public virtual void Update(){
 		if (player_ball.dead == 0) {
-			Renderer arrow_renderer;
-			
 			if (Input.GetKey(button_up_1) && Input.GetKey(button_right_1)) {
-				arrow_renderer = nav_arrow[1].renderer;
-				arrow_renderer.enabled = true;
+				nav_arrow[1].renderer.enabled = true;
 				
-				arrow_renderer = nav_arrow[0].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[0].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[2].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[2].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[3].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[3].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[4].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[4].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[5].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[5].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[6].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[6].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[7].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[7].renderer.enabled = false;
 			} else if (Input.GetKey(button_right_1) && Input.GetKey(button_down_1)) {
-				arrow_renderer = nav_arrow[3].renderer;
-				arrow_renderer.enabled = true;
+				nav_arrow[3].renderer.enabled = true;
 				
-				arrow_renderer = nav_arrow[1].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[1].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[2].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[2].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[0].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[0].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[4].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[4].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[5].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[5].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[6].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[6].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[7].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[7].renderer.enabled = false;
 			} else if (Input.GetKey(button_down_1) && Input.GetKey(button_left_1)) {
-				arrow_renderer = nav_arrow[5].renderer;
-				arrow_renderer.enabled = true;
+				nav_arrow[5].renderer.enabled = true;
 				
-				arrow_renderer = nav_arrow[4].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[4].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[6].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[6].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[0].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[0].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[1].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[1].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[2].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[2].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[3].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[3].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[7].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[7].renderer.enabled = false;
 			} else if (Input.GetKey(button_left_1) && Input.GetKey(button_up_1)) {
-				arrow_renderer = nav_arrow[7].renderer;
-				arrow_renderer.enabled = true;
+				nav_arrow[7].renderer.enabled = true;
 				
-				arrow_renderer = nav_arrow[6].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[6].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[0].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[0].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[1].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[1].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[2].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[2].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[3].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[3].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[4].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[4].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[5].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[5].renderer.enabled = false;
 			} else if (Input.GetKey(button_right_1)) {
-				arrow_renderer = nav_arrow[2].renderer;
-				arrow_renderer.enabled = true;
+				nav_arrow[2].renderer.enabled = true;
 				
-				arrow_renderer = nav_arrow[0].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[0].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[1].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[1].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[3].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[3].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[4].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[4].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[5].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[5].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[6].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[6].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[7].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[7].renderer.enabled = false;
 			} else if (Input.GetKey(button_up_1)) {
-				arrow_renderer = nav_arrow[0].renderer;
-				arrow_renderer.enabled = true;
+				nav_arrow[0].renderer.enabled = true;
 				
-				arrow_renderer = nav_arrow[1].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[1].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[2].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[2].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[3].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[3].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[4].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[4].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[5].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[5].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[6].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[6].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[7].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[7].renderer.enabled = false;
 			} else if (Input.GetKey(button_down_1)) {
-				arrow_renderer = nav_arrow[4].renderer;
-				arrow_renderer.enabled = true;
+				nav_arrow[4].renderer.enabled = true;
 				
-				arrow_renderer = nav_arrow[0].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[0].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[1].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[1].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[2].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[2].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[3].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[3].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[5].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[5].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[6].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[6].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[7].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[7].renderer.enabled = false;
 			} else if (Input.GetKey(button_left_1)) {
-				arrow_renderer = nav_arrow[6].renderer;
-				arrow_renderer.enabled = true;
+				nav_arrow[6].renderer.enabled = true;
 				
-				arrow_renderer = nav_arrow[0].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[0].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[1].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[1].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[2].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[2].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[3].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[3].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[4].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[4].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[5].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[5].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[7].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[7].renderer.enabled = false;
 			} else if (Input.GetKey(button_up_2) && Input.GetKey(button_right_2)) {
-				arrow_renderer = nav_arrow[1].renderer;
-				arrow_renderer.enabled = true;
+				nav_arrow[1].renderer.enabled = true;
 				
-				arrow_renderer = nav_arrow[0].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[0].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[2].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[2].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[3].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[3].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[4].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[4].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[5].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[5].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[6].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[6].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[7].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[7].renderer.enabled = false;
 			} else if (Input.GetKey(button_right_2) && Input.GetKey(button_down_2)) {
-				arrow_renderer = nav_arrow[3].renderer;
-				arrow_renderer.enabled = true;
+				nav_arrow[3].renderer.enabled = true;
 				
-				arrow_renderer = nav_arrow[1].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[1].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[2].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[2].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[0].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[0].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[4].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[4].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[5].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[5].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[6].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[6].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[7].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[7].renderer.enabled = false;
 			} else if (Input.GetKey(button_down_2) && Input.GetKey(button_left_2)) {
-				arrow_renderer = nav_arrow[5].renderer;
-				arrow_renderer.enabled = true;
+				nav_arrow[5].renderer.enabled = true;
 				
-				arrow_renderer = nav_arrow[4].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[4].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[6].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[6].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[0].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[0].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[1].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[1].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[2].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[2].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[3].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[3].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[7].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[7].renderer.enabled = false;
 			} else if (Input.GetKey(button_left_2) && Input.GetKey(button_up_2)) {
-				arrow_renderer = nav_arrow[7].renderer;
-				arrow_renderer.enabled = true;
+				nav_arrow[7].renderer.enabled = true;
 				
-				arrow_renderer = nav_arrow[6].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[6].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[0].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[0].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[1].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[1].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[2].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[2].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[3].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[3].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[4].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[4].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[5].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[5].renderer.enabled = false;
 			} else if (Input.GetKey(button_right_2)) {
-				arrow_renderer = nav_arrow[2].renderer;
-				arrow_renderer.enabled = true;
+				nav_arrow[2].renderer.enabled = true;
 				
-				arrow_renderer = nav_arrow[0].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[0].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[1].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[1].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[3].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[3].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[4].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[4].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[5].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[5].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[6].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[6].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[7].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[7].renderer.enabled = false;
 			} else if (Input.GetKey(button_up_2)) {
-				arrow_renderer = nav_arrow[0].renderer;
-				arrow_renderer.enabled = true;
+				nav_arrow[0].renderer.enabled = true;
 				
-				arrow_renderer = nav_arrow[1].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[1].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[2].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[2].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[3].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[3].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[4].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[4].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[5].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[5].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[6].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[6].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[7].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[7].renderer.enabled = false;
 			} else if (Input.GetKey(button_down_2)) {
-				arrow_renderer = nav_arrow[4].renderer;
-				arrow_renderer.enabled = true;
+				nav_arrow[4].renderer.enabled = true;
 				
-				arrow_renderer = nav_arrow[0].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[0].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[1].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[1].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[2].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[2].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[3].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[3].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[5].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[5].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[6].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[6].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[7].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[7].renderer.enabled = false;
 			} else if (Input.GetKey(button_left_2)) {
-				arrow_renderer = nav_arrow[6].renderer;
-				arrow_renderer.enabled = true;
+				nav_arrow[6].renderer.enabled = true;
 				
-				arrow_renderer = nav_arrow[0].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[0].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[1].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[1].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[2].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[2].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[3].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[3].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[4].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[4].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[5].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[5].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[7].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[7].renderer.enabled = false;
 			} else {
-				arrow_renderer = nav_arrow[0].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[0].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[1].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[1].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[2].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[2].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[3].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[3].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[4].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[4].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[5].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[5].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[6].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[6].renderer.enabled = false;
 				
-				arrow_renderer = nav_arrow[7].renderer;
-				arrow_renderer.enabled = false;
+				nav_arrow[7].renderer.enabled = false;
 			}
 		}
 	}
