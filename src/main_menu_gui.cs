@@ -95,9 +95,8 @@ achievement_unlocked  =  false;
 
 public  IEnumerator  main_menu_setup()
 {
-int  sleep_time  =  60;
 state  =  1;
-Screen.sleepTimeout  =  sleep_time;
+Screen.sleepTimeout  =  60;
 if  (  PlayerPrefs.GetInt("first_time_setup")  !=  1  )
 {
 PlayerPrefs.SetInt(  "first_time_setup",  1  );
@@ -1512,7 +1511,6 @@ state 	= 	14;
 
 public  void  load_menu()
 {
-int  sleep_time  =  60;
 sound_source.menu_load_external  =  true;
 if  (  state == 4 || state == 12  )
 {
@@ -1524,7 +1522,7 @@ level_changer.score_secret  =  "no";
 Application.LoadLevel("main_menu");
 Time.timeScale  =  1;
 state 	= 	0;
-Screen.sleepTimeout  =  sleep_time;
+Screen.sleepTimeout  =  60;
 Destroy(this.gameObject);
 }
 
@@ -1565,26 +1563,23 @@ sound_source.music_on  =  true;
 
 public  void  pause_game()
 {
-int  sleep_time  =  60;
 game_paused  =  true;
 Time.timeScale  =  0;
 state 	= 	4;
-Screen.sleepTimeout  =  sleep_time;
+Screen.sleepTimeout  =  60;
 }
 
 public  void  new_game()
 {
-int  sleep_time  =  60;
 Application.LoadLevel("level_101");
 state  =  15;
-Screen.sleepTimeout  =  sleep_time;
+Screen.sleepTimeout  =  60;
 }
 
 public  void  level_iphone()
 {
-int  sleep_time  =  60;
 Time.timeScale  =  0;
-Screen.sleepTimeout  =  sleep_time;
+Screen.sleepTimeout  =  60;
 if  (  Input.acceleration.x  <=  acc_level  )
 {
 if  (  Input.acceleration.x  >=  (  -acc_level  )  )

@@ -14,9 +14,7 @@ public class lift : general_mover {
 	public lift(){
 		traverse_time = 3.0f;
 		
-		int int_wait_time = 2;
-		
-		wait_time = int_wait_time;
+		wait_time = 2;
 		
 		move_axis = "z";
 	}
