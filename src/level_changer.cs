@@ -61,7 +61,7 @@ public class level_changer : MonoBehaviour {
 		if (actual_score >= final_score && particle_ring_activated == false && particle_ring_reload_delay) //Make sure, that ring particle effect is only instantiated once
 		{
 			particle_ring_activated = true;
-			Instantiate(level_end_ring_effect, new Vector3(transform.position.x, transform.position.y, transform.position.z), Quaternion.identity);
+			Instantiate(level_end_ring_effect, transform.position, Quaternion.identity);
 		}
 		
 		if (change_level) change_level_exe ();

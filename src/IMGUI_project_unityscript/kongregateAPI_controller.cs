@@ -26,7 +26,7 @@ public class kongregateAPI_controller : MonoBehaviour
         yield return new WaitForSeconds(0.1f);
         if (!kongregateAPI_controller.api_active)
         {
-            UnityEngine.Object.Instantiate(api_object, new Vector3(transform.position.x, transform.position.y, transform.position.z), Quaternion.identity);
+            UnityEngine.Object.Instantiate(api_object, transform.position, Quaternion.identity);
         }
     }
 }

@@ -68,17 +68,7 @@ public class sound_source : MonoBehaviour {
 	public virtual void Update () 
 	{
 		//Add the object's position outside of object rotation
-		Vector3 position = transform.position;
-		position.x = player_ball.ball_position_x;
-		transform.position = position;
-		
-		position = transform.position;
-		position.y = player_ball.ball_position_y;
-		transform.position = position;
-		
-		position = transform.position;
-		position.z = player_ball.ball_position_z;
-		transform.position = position;
+		transform.position = new Vector3(player_ball.ball_position_x, player_ball.ball_position_y, player_ball.ball_position_z);
 
 		//If the m key is pressed, call switch_music_off to turn down the volume
 		if(Input.GetKey(KeyCode.M))

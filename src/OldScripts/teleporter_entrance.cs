@@ -14,9 +14,7 @@ public class teleporter_entrance : MonoBehaviour {
 		//On enter, set the ball's position to an eact opsition where the exit is located
 		//In practice, you can make many teleport entrances and ALOT of teleporter exits
 		//As long as you remember to add a new rule for an exit
-		this.player_ball.transform.position = new Vector3(teleporter_exit.transform.position.x, 
-														  teleporter_exit.transform.position.y, 
-														  teleporter_exit.transform.position.z);
+		this.player_ball.transform.position = teleporter_exit.transform.position;
 		
 	}
 
