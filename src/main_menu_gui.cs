@@ -1591,7 +1591,7 @@ if  (  Input.acceleration.y  >=  (  -acc_level  )  )
 Time.timeScale 	= 	1;
 state 	= 	11;
 play_click();
-Screen.sleepTimeout  =  -1;
+Screen.sleepTimeout  =  SleepTimeout.NeverSleep;
 player_ball.level_iphone_prompt  =  false;
 }
 }
