@@ -1703,7 +1703,7 @@ Application.LoadLevel("level_202");
 }
 else  if  (  chosen_level  ==  "2-02 momentum"  )
 {
-Application.LoadLevel(16);
+Application.LoadLevel("level_203");
 }
 else  if  (  chosen_level  ==  "2-03 existence"  )
 {
