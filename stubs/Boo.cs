@@ -11,6 +11,5 @@ namespace Boo.Lang.Runtime
 	public static class RuntimeServices
 	{
 		public static float UnboxSingle(object value) { return Convert.ToSingle(value); }
-		public static string op_Addition(string left, string right) { return left + right; }
 	}
 }

@@ -14,12 +14,12 @@ public class point_display : MonoBehaviour
 	public virtual void  Update (){
 		if (!delayed_activation) {
 			if (player_ball.dead == 0)
-				(GetComponent(typeof(TextMesh)) as TextMesh).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("   ", level_changer.actual_score.ToString()), "/"), all_fragments.ToString()), String.Empty);
+				(GetComponent(typeof(TextMesh)) as TextMesh).text = "   " + level_changer.actual_score.ToString() + "/" + all_fragments.ToString();
 			else
 				(GetComponent(typeof(TextMesh)) as TextMesh).text = "   ";
 		} else if (level_changer.actual_score >= 1) {
 			if (player_ball.dead == 0)
-				(GetComponent(typeof(TextMesh)) as TextMesh).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("   ", level_changer.actual_score.ToString()), "/"), all_fragments.ToString()), String.Empty);
+				(GetComponent(typeof(TextMesh)) as TextMesh).text = "   " + level_changer.actual_score.ToString() + "/" + all_fragments.ToString();
 			else
 				(GetComponent(typeof(TextMesh)) as TextMesh).text = "   ";
 		}

@@ -14,12 +14,12 @@ public class point_display_bonus : MonoBehaviour
 	public virtual void  Update (){
 		if (!delayed_activation) {
 			if (player_ball.dead == 0)
-				(GetComponent(typeof(TextMesh)) as TextMesh).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("\n\n", "            "), level_changer.actual_bonus_score.ToString());
+				(GetComponent(typeof(TextMesh)) as TextMesh).text = "\n\n" + "            " + level_changer.actual_bonus_score.ToString();
 			else
 				(GetComponent(typeof(TextMesh)) as TextMesh).text = "   ";
 		} else if (level_changer.actual_bonus_score >= 1) {
 			if (player_ball.dead == 0)
-				(GetComponent(typeof(TextMesh)) as TextMesh).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("\n\n", "            "), level_changer.actual_bonus_score.ToString());
+				(GetComponent(typeof(TextMesh)) as TextMesh).text = "\n\n" + "            " + level_changer.actual_bonus_score.ToString();
 			else
 				(GetComponent(typeof(TextMesh)) as TextMesh).text = "   ";
 		}

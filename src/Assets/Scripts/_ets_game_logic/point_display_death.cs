@@ -8,7 +8,7 @@ public class point_display_death : MonoBehaviour
 {
 	public virtual void  Update (){
 		if (level_changer.death_counter >= 6)
-			(GetComponent(typeof(TextMesh)) as TextMesh).text = RuntimeServices.op_Addition("      ", level_changer.death_counter.ToString());
+			(GetComponent(typeof(TextMesh)) as TextMesh).text = "      " + level_changer.death_counter.ToString();
 	}
 	
 }

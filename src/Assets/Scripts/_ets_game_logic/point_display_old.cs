@@ -20,7 +20,7 @@ public class point_display_old : MonoBehaviour
 	public virtual void  Update (){
 		guiText.pixelOffset = new Vector2(offset_x, offset_y);
 		
-		guiText.text = RuntimeServices.op_Addition("Fragments found:", "\n");
-		guiText.text = RuntimeServices.op_Addition(guiText.text, RuntimeServices.op_Addition(RuntimeServices.op_Addition(level_changer.actual_score.ToString(), "/"), all_fragments.ToString()));
+		guiText.text = "Fragments found:" + "\n";
+		guiText.text += level_changer.actual_score.ToString() + "/" + all_fragments.ToString();
 	}
 }
