@@ -13,7 +13,7 @@ public class shadow_level_101 : MonoBehaviour
 	
 	public virtual void  Update (){
 		proj.fieldOfView = proj.fieldOfView + shadow_increase * Time.deltaTime;
-		if ((proj.fieldOfView > 70) == false) proj.fieldOfView = 70;
+		if (proj.fieldOfView <= 70) proj.fieldOfView = 70;
 	}
 	
 	public virtual void  OnTriggerExit (){
