@@ -118,12 +118,12 @@ public class player_ball_shadow : MonoBehaviour
     }
 
     void Update () {
-        float force = Input.GetAxis("Vertical") * -speed;
-        force *= Time.deltaTime;
-        rigidbody.AddForce(-force, 0, force);
-        float force2 = Input.GetAxis("Horizontal") * -speed;
-        force2 *= Time.deltaTime;
-        rigidbody.AddForce(force2, 0, force2);
+        float vertical_force = Input.GetAxis("Vertical") * -speed;
+        vertical_force *= Time.deltaTime;
+        rigidbody.AddForce(-vertical_force, 0, vertical_force);
+        float horizontal_force = Input.GetAxis("Horizontal") * -speed;
+        horizontal_force *= Time.deltaTime;
+        rigidbody.AddForce(horizontal_force, 0, horizontal_force);
         if (alive == 0) {
             alive = 1;
             if (can_respawn == true) {
