@@ -119,8 +119,4 @@ public class camera_menu : MonoBehaviour
             camera_target = 0;
         }
     }
-
-    public virtual void Main()
-    {
-    }
 }

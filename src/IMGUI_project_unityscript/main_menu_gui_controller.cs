@@ -13,8 +13,4 @@ public class main_menu_gui_controller : MonoBehaviour
     {
         main_menu_gui_controller.gui_active = false;
     }
-
-    public virtual void Main()
-    {
-    }
 }

@@ -28,6 +28,4 @@ public class achievement_trigger : MonoBehaviour
             PreviewLabs.PlayerPrefs.Flush();
         }
     }
-    void Main(){
-    }
 }

@@ -52,6 +52,4 @@ public class background_terrain_creator : MonoBehaviour {
                 instance.transform.localScale = new Vector3(object_width, Random.Range(0.5f, vertical_range), object_height);
         }
     }
-    void Main(){
-    }
 }

@@ -44,7 +44,4 @@ public class ball_remains_controller : MonoBehaviour
                 renderer.material = color_silver;
         }
    }
-
-   void Main(){
-   }
 }

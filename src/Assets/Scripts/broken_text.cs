@@ -6,7 +6,4 @@ public class broken_text : MonoBehaviour{
     void Start(){
         transform.Rotate(90, -90, 0);
     }
-
-    void Main(){
-    }
 }

@@ -12,7 +12,4 @@ public class button_ch01_barrier : MonoBehaviour {
 	    if (on)
 	        iTween.RotateAdd(gameObject, new Hashtable { {"x", rotation_amount}, {"time", rotation_time} });
     }
-
-    void Main(){
-    }
 }

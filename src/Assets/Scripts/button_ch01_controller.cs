@@ -25,7 +25,4 @@ public class button_ch01_controller : MonoBehaviour {
         yield return new WaitForSeconds(move_time);
         move_speed = 0;
     }
-
-    void Main(){
-    }
 }

@@ -21,7 +21,4 @@ public class button_ch01_trigger : MonoBehaviour {
             particle_effect.particleEmitter.emit = false;
         }
     }
-
-    void Main(){
-    }
 }

@@ -12,7 +12,4 @@ public class button_ch02_barrier : MonoBehaviour {
 	    else
 	        iTween.RotateAdd(gameObject, new Hashtable { {"y", -rotation_amount}, {"time", rotation_time} });
     }
-
-    void Main(){
-    }
 }

@@ -59,7 +59,4 @@ public class button_ch02_controller : MonoBehaviour {
             }
         }
     }
-
-    void Main(){
-    }
 }

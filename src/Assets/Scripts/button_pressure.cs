@@ -25,7 +25,4 @@ public class button_pressure : MonoBehaviour{
             affected_door_02.open_close();
         }
     }
-
-    void Main(){
-    }
 }

@@ -21,8 +21,4 @@ public class killzone_shadow_ball : MonoBehaviour
             Application.LoadLevel(current_level);
         }
     }
-
-    void Main() {
-    }
-
 }

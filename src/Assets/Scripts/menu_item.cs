@@ -979,7 +979,4 @@ public class menu_item : MonoBehaviour
             PlayerPrefs.SetInt("level_213", 1);
             PlayerPrefs.SetInt("level_216", 1);
     }
-    
-    public virtual void Main (){
-    }
 }

@@ -12,7 +12,4 @@ public class menu_manager : MonoBehaviour
     public int current_credit_item;
 
     public camera_menu camera_menu;
-
-    void Main(){
-    }
 }

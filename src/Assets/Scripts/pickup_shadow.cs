@@ -60,8 +60,4 @@ public class pickup_shadow : MonoBehaviour
             Destroy(this.gameObject);
         }
     }
-
-    void Main() {
-    }
-
 }

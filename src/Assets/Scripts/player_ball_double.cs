@@ -167,7 +167,4 @@ public class player_ball_double : MonoBehaviour
         yield return new WaitForSeconds(1.0f);
         rigidbody.isKinematic = true;
     }
-
-    void Main () {
-    }
 }

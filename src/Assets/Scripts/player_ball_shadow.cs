@@ -165,7 +165,4 @@ public class player_ball_shadow : MonoBehaviour
         level_compl = 0;
         rigidbody.isKinematic = true;
     }
-
-    void Main () {
-    }
 }
