@@ -1,4 +1,4 @@
-// Jobs 14 to 19: playing the levels, through the example's scenes.
+// Playing the levels, through the example's scenes.
 using System.Linq;
 using UnityEngine;
 using Xunit;

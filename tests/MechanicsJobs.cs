@@ -1,4 +1,4 @@
-// Jobs 20 to 26: the level mechanics, the music and Kongregate, through the example's scenes.
+// The level mechanics, the music and Kongregate, through the example's scenes.
 using System.Linq;
 using UnityEngine;
 using Xunit;

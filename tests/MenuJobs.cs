@@ -1,4 +1,4 @@
-// Jobs 1 to 13: the menus, played through the example's main menu as a person would.
+// The menus, played through the example's main menu as a person would.
 using System.IO;
 using System.Linq;
 using UnityEngine;
