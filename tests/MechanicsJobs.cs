@@ -66,6 +66,10 @@ public class MechanicsJobs : Game
 		find("player_ball").transform.position = new Vector3(0, 0, 20);
 		play("wait 1");
 		Assert.Equal(7, at("sliding_door").x, 1);
+		put_ball("door_trigger");
+		find("player_ball").transform.position = new Vector3(0, 0, 20);
+		play("wait 1");
+		Assert.Equal(7, at("sliding_door").x, 1);
 	}
 
 	[Fact]

@@ -4,6 +4,14 @@ using Boo.Lang;
 [System.Serializable]
 public class sliding_door : MonoBehaviour {
 
+	//The door's closed position, the one it opens from and returns to
+	private float closed_x;
+
+	public virtual void Start()
+	{
+		closed_x = transform.position.x;
+	}
+
 	// OnSelected is called by trigger_sliding_door when it is activated
 	// This makes the object's properties available to be changed externally
 	public virtual void OnSelected(bool on)
@@ -13,7 +21,7 @@ public class sliding_door : MonoBehaviour {
 		if(on)
 		{
 
-			iTween.MoveTo(gameObject, new Hash { { "x", transform.position.x - 1 }, { "time", 0.5f } });
+			iTween.MoveTo(gameObject, new Hash { { "x", closed_x - 1 }, { "time", 0.5f } });
 
 		}
 
@@ -21,7 +29,7 @@ public class sliding_door : MonoBehaviour {
 		else
 		{
 
-			iTween.MoveTo(gameObject, new Hash { { "x", transform.position.x + 1 }, { "time", 0.5f } });
+			iTween.MoveTo(gameObject, new Hash { { "x", closed_x }, { "time", 0.5f } });
 
 		}
 	}
