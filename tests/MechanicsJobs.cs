@@ -60,6 +60,14 @@ public class MechanicsJobs : Game
 		Assert.Equal(12, at("pressure_door_2b").x, 1);
 		play("wait 5");
 		Assert.Equal(13, at("pressure_door_2a").x, 1);
+		put_ball("pressure_button");
+		find("player_ball").transform.position = new Vector3(0, 0, 20);
+		play("wait 1");
+		put_ball("pressure_button");
+		play("wait 1");
+		Assert.Equal(9, at("pressure_door").x, 1);
+		play("wait 3.5");
+		Assert.Equal(10, at("pressure_door").x, 1);
 		put_ball("door_trigger");
 		play("wait 1");
 		Assert.Equal(6, at("sliding_door").x, 1);

@@ -11,7 +11,11 @@ public class button_pressure : MonoBehaviour{
     public float time_delay = 5;
     public AudioClip sound_effect;
 
+    private bool pressed;
+
     IEnumerator OnTriggerEnter (){
+        if (pressed) yield break;
+        pressed = true;
         if (!two_doors){
             affected_door_01.open_close();
             yield return new WaitForSeconds(time_delay);
@@ -24,5 +28,6 @@ public class button_pressure : MonoBehaviour{
             affected_door_01.open_close();
             affected_door_02.open_close();
         }
+        pressed = false;
     }
 }
