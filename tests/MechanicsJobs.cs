@@ -183,7 +183,7 @@ public class MechanicsJobs : Game
 		Assert.False(sound_source.music_on);
 		Assert.Equal(0, find("music").transform.audio.volume);
 		Assert.Contains("audio music: volume 0.00\n", screen);
-		play("hold m 0.5");
+		play("wait 0.5", "hold m 0.5");
 		Assert.True(sound_source.music_on);
 		play("click New Game", "click Continue", "hold d 1", "wait 3");
 		Assert.Equal(at("player_ball").x, at("music").x, 1);

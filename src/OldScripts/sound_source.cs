@@ -71,7 +71,7 @@ public class sound_source : MonoBehaviour {
 		transform.position = new Vector3(player_ball.ball_position_x, player_ball.ball_position_y, player_ball.ball_position_z);
 
 		//If the m key is pressed, call switch_music_off to turn down the volume
-		if(Input.GetKey(KeyCode.M))
+		if(Input.GetKeyDown(KeyCode.M))
 		{
 
 			StartCoroutine(switch_music_off());

@@ -44,7 +44,7 @@ namespace UnityEngine
 			iTween.Stop();
 			objects.Clear(); coroutines.Clear(); doomed.Clear(); sleepers.Clear(); touching.Clear();
 			drawn.Clear(); external_calls.Clear(); sounds.Clear(); errors.Clear();
-			PlayerPrefs.values.Clear(); Input.keys.Clear(); Input.touches.Clear();
+			PlayerPrefs.values.Clear(); Input.keys.Clear(); Input.keys_before.Clear(); Input.touches.Clear();
 			Input.acceleration = new Vector3(); Input.mousePosition = new Vector3(); Input.mouse_up = false;
 			click_at = null; pending_level = -1; frame_count = 0; quit = false; loading = false;
 			Time.time = 0; Time.timeScale = 1; Application.loadedLevel = 0;
@@ -130,6 +130,7 @@ namespace UnityEngine
 			foreach (Object o in doomed.ToArray()) bury(o);
 			doomed.Clear();
 			Input.mouse_up = false;
+			Input.keys_before = new HashSet<string>(Input.keys);
 			if (pending_level >= 0) load(pending_level);
 		}
 

@@ -8,6 +8,7 @@ namespace UnityEngine
 	{
 		// set by the host
 		public static HashSet<string> keys = new HashSet<string>();
+		internal static HashSet<string> keys_before = new HashSet<string>();
 		public static Vector3 mousePosition;
 		public static bool mouse_up;
 		public static List<Touch> touches = new List<Touch>();
@@ -17,6 +18,7 @@ namespace UnityEngine
 		public static Touch GetTouch(int index) { return touches[index]; }
 		public static bool GetKey(string name) { return keys.Contains(name); }
 		public static bool GetKey(KeyCode key) { return keys.Contains(key.ToString().ToLowerInvariant()); }
+		public static bool GetKeyDown(KeyCode key) { return GetKey(key) && !keys_before.Contains(key.ToString().ToLowerInvariant()); }
 		public static bool GetMouseButtonUp(int button) { return button == 0 && mouse_up; }
 
 		public static float GetAxis(string axis)
