@@ -14,7 +14,8 @@ public class button_ch01_trigger : MonoBehaviour {
 
     IEnumerator OnTriggerEnter (Collider other) {
         if (other.CompareTag("Player") && (was_activated == false)) {
-            barrier[0].OnSelected(true);
+            for (int i = 0; i < (multiple ? barrier.Length : 1); i++)
+                barrier[i].OnSelected(true);
             particle_effect.particleEmitter.emit = true;
             was_activated = true;
             yield return new WaitForSeconds(0.3f);
