@@ -19,6 +19,7 @@ public class MechanicsJobs : Game
 	{
 		open_level("1-02");
 		button_ch01_barrier first = script<button_ch01_barrier>(), second = new GameObject("second_barrier").AddComponent<button_ch01_barrier>();
+		second.rotation_axis = "y";
 		script<button_ch01_trigger>().barrier = new[] { first, second };
 		play("hold s 1.5");
 		Assert.True(find("button_particles").GetComponent(typeof(ParticleEmitter)) is ParticleEmitter emitter && emitter.emit);
@@ -28,7 +29,7 @@ public class MechanicsJobs : Game
 		Assert.Contains("particles button_particles: stopped\n", screen);
 		play("wait 5");
 		Assert.Equal(180, find("barrier_ch01").transform.eulerAngles.x, 1);
-		Assert.Equal(180, second.transform.eulerAngles.x, 1);
+		Assert.Equal(180, second.transform.eulerAngles.y, 1);
 		Assert.True(at("button_switch").z < -10);
 		Assert.NotEqual(0, find("rotating_cube").transform.eulerAngles.y);
 		Assert.Contains("moved barrier_ch01 (5.0, 0.0, -5.0), rotation (180.0, 0.0, 0.0)\n", screen);

@@ -10,6 +10,6 @@ public class button_ch01_barrier : MonoBehaviour {
 
 	public void OnSelected(bool on){
 	    if (on)
-	        iTween.RotateAdd(gameObject, new Hashtable { {"x", rotation_amount}, {"time", rotation_time} });
+	        iTween.RotateAdd(gameObject, new Hashtable { {rotation_axis, rotation_amount}, {"time", rotation_time} });
     }
 }
