@@ -136,6 +136,7 @@ public class RuleTests : Game
 		Assert.Contains("text menu_7: chapter 2", screen);
 		Assert.Contains("text menu_2: continue last level", screen);
 		Assert.Contains("text menu_3: select level", screen);
+		Assert.Contains("text menu_59: piano sonata no. 14 ludwig v. beethoven", screen);
 	}
 
 	static menu_item script_of(string name) { return (menu_item)find(name).GetComponent(typeof(menu_item)); }

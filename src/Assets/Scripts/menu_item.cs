@@ -506,7 +506,8 @@ public class menu_item : MonoBehaviour
         }else if(button_id == 59){
             text_object.fontSize = 29;
 
-        }else if(button_id == 8){
+        }
+        if(button_id == 8){
             display_text = "your rank:" + "\n" +PlayerPrefs.GetString("pref_player_rank");
 
         }else if(button_id == 2){
