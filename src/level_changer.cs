@@ -444,7 +444,7 @@ public class level_changer : MonoBehaviour {
 		                              PreviewLabs.PlayerPrefs.GetInt("level_115_progress") +
 		                              PreviewLabs.PlayerPrefs.GetInt("level_112_progress"));
 			
-		if(player_level_progress_c1 >= 42) {  
+		if(player_level_progress_c1 >= 42 && PreviewLabs.PlayerPrefs.GetInt("pref_achievement_10") == 0) {  
 			PreviewLabs.PlayerPrefs.SetInt("pref_achievement_10", 1); //Star collector achievement unlocked
 			main_menu_gui.achievement_unlocked = true; //Show achievement unlocked message
 		}
@@ -467,7 +467,7 @@ public class level_changer : MonoBehaviour {
 		                               PreviewLabs.PlayerPrefs.GetInt("level_213_progress") +
 		                               PreviewLabs.PlayerPrefs.GetInt("level_216_progress"));
 				
-		if(player_level_progress_c2 >= 48) {
+		if(player_level_progress_c2 >= 48 && PreviewLabs.PlayerPrefs.GetInt("pref_achievement_11") == 0) {
 			PreviewLabs.PlayerPrefs.SetInt("pref_achievement_11", 1); //Star collector achievement unlocked
 			main_menu_gui.achievement_unlocked = true; //Show achievement unlocked message
 		}

@@ -104,6 +104,9 @@ public class RuleTests : Game
 		Assert.Equal(1, saved("pref_achievement_11"));
 		Assert.Equal(11, saved("trophy_count"));
 		Assert.Equal(1, saved("pref_achievement_12"));
+		main_menu_gui.achievement_unlocked = false;
+		changer.level_progress_achievement();
+		Assert.False(main_menu_gui.achievement_unlocked);
 	}
 
 	[Fact]
