@@ -145,6 +145,7 @@ public class LevelJobs : Game
 		play("wait 1", "hold w 4");
 		Assert.Equal(2, level_changer.death_counter);
 		Assert.False(find("shadow_ball").renderer.enabled);
+		Assert.Equal(new Vector3(), script<player_ball_shadow>().player_ball_remains.transform.localEulerAngles);
 		GameObject ball = find("player_ball");
 		play("wait 2");
 		Assert.False(ball);
@@ -159,6 +160,7 @@ public class LevelJobs : Game
 		play("wait 0.1");
 		Assert.Equal(1, level_changer.death_counter);
 		Assert.NotNull(find("double_ball_remains_iso(Clone)"));
+		Assert.Equal(new Vector3(), script<player_ball_double>().player_ball_remains.transform.localEulerAngles);
 	}
 
 	[Fact]

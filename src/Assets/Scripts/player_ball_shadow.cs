@@ -146,8 +146,8 @@ public class player_ball_shadow : MonoBehaviour
         rigidbody.mass = 20;
         rigidbody.drag = 2;
         rigidbody.isKinematic = true;
-        Instantiate(player_ball_remains, transform.position, transform.rotation);
-        player_ball_remains.transform.localEulerAngles = new Vector3(Random.Range(0, 360), Random.Range(0, 360), Random.Range(0, 360));
+        GameObject remains = (GameObject)Instantiate(player_ball_remains, transform.position, transform.rotation);
+        remains.transform.localEulerAngles = new Vector3(Random.Range(0, 360), Random.Range(0, 360), Random.Range(0, 360));
         int random_sound = Random.Range(0, 3);
         if (sound_source.music_on == true)
 			if (random_sound == 2) 
