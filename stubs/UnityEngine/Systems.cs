@@ -8,11 +8,12 @@ namespace UnityEngine
 	{
 		// set by the host
 		public static HashSet<string> keys = new HashSet<string>();
-		internal static HashSet<string> keys_before = new HashSet<string>();
 		public static Vector3 mousePosition;
 		public static bool mouse_up;
 		public static List<Touch> touches = new List<Touch>();
 		public static Vector3 acceleration;
+		// the keys held in the frame before, kept by the engine
+		internal static HashSet<string> keys_before = new HashSet<string>();
 
 		public static int touchCount { get { return touches.Count; } }
 		public static Touch GetTouch(int index) { return touches[index]; }
